@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VALVIVEL.PrireVan.Util;
-using VALVIVEL.PrireVan.Util.SettingsStrings;
 using System.IO;
 using VALVIVEL.PrireVan.Properties;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using VALVIVEL.PrireVan.Util;
 using System.Windows.Forms;
 using VALVIVEL.PrireVan.Logic.GroupAction;
-using VALVIVEL.PrireVan.Util.SettingsStrings;
 using VALVIVEL.PrireVan.Properties;
 using VALVIVEL.PrireVan.Util.MultiLanguage;
 using System.Xml.Serialization;

@@ -320,7 +320,7 @@ namespace VALVIVEL.PrireVan.Util
             return text;
         }
 
-        public static Color GetContrastColor(Color color)
+        public static Color GetContrastColor(this Color color)
         {
             double a = 0.0d;
             a = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;

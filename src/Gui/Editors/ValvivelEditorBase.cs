@@ -1,4 +1,3 @@
-using VALVIVEL.PrireVan.Gui.Wizard;
 using VALVIVEL.PrireVan.Logic;
 using System.Windows.Forms;
 using VALVIVEL.PrireVan.Util.MultiLanguage;

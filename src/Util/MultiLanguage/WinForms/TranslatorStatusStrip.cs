@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace VALVIVEL.PrireVan.Util.MultiLanguage.WinForms
+{
+    #region Class TranslatorStatusStrip
+
+    /// <summary>
+    /// Translator for a StatusStrip: it has no text of its own, its items are its children.
+    /// </summary>
+    public class TranslatorStatusStrip : IValvivelTranslator
+    {
+        #region Field
+
+        private StatusStrip _control;
+
+        #endregion
+
+        #region Constructor
+
+        public TranslatorStatusStrip(StatusStrip control)
+        { _control = control; }
+
+        #endregion
+
+        #region IValvivelTranslator Member
+
+        public List<string> Strings
+        {
+            get { return new List<string>(); }
+            set { }
+        }
+
+        public string Tag
+        { get { return (_control.Tag != null) ? _control.Tag.ToString() : string.Empty; } }
+
+        public string Name
+        { get { return _control.Name; } }
+
+        public List<object> Children
+        {
+            get { return _control.Items.Cast<object>().ToList(); }
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,41 @@
+using System.Drawing;
+using System.IO;
+using VALVIVEL.PrireVan.Util;
+using VALVIVEL.PrireVan.Util.MultiLanguage;
+using Xunit;
+
+namespace VALVIVEL.PrireVan.Tests
+{
+    public class SettingsAndLanguageTests
+    {
+        [Fact]
+        public void SettingsKeepPointAndSizeAndFallBackForABrokenFile()
+        {
+            var file = Path.GetTempFileName();
+            ValvivelSettings.FileName = file;
+            ValvivelSettings.SaveValue("TestFormLocation", new Point(12, 34));
+            ValvivelSettings.SaveValue("TestFormSize", new Size(640, 480));
+            ValvivelSettings.SaveValue(ValvivelSettings.SETTING_OPTIONS_SHOW_TOOL_TIPS, false);
+            ValvivelSettings.Save();
+
+            ValvivelSettings.FileName = file;
+            Assert.Equal(new Point(12, 34), ValvivelSettings.LoadValue("TestFormLocation", Point.Empty));
+            Assert.Equal(new Size(640, 480), ValvivelSettings.LoadValue("TestFormSize", Size.Empty));
+            Assert.False(ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_SHOW_TOOL_TIPS));
+
+            File.WriteAllText(file, "<dictionary><item><key>");
+            ValvivelSettings.FileName = file;
+            Assert.True(ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_SHOW_TOOL_TIPS));
+            Assert.Equal(300000u, ValvivelSettings.LoadValue<uint>(ValvivelSettings.SETTING_OPTIONS_AUTO_SAVE_INTERVAL_MS));
+        }
+
+        [Fact]
+        public void TranslateFallsBackToEnglishAndFormatsArgs()
+        {
+            ValvivelMultiLanguage.SwitchLanguage("en-US");
+
+            Assert.Equal("No such text here", "No such text here".Translate());
+            Assert.Equal("Channel 7 of 1,234", ValvivelMultiLanguage.Translate("Channel {0} of {1:n0}", 7, 1234));
+        }
+    }
+}
