@@ -486,7 +486,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             this.numMaxLoops.MaximumValue = 99999;
             this.numMaxLoops.MinimumValue = 0;
             this.numMaxLoops.Name = "numMaxLoops";
-            this.numMaxLoops.NumberOption = Logic.ValvivelNumberOption.NoNumber;
+            this.numMaxLoops.NumberOption = ValvivelNumberOption.NoNumber;
             this.numMaxLoops.RandomValue1 = 0;
             this.numMaxLoops.RandomValue2 = 0;
             this.numMaxLoops.Size = new System.Drawing.Size(426, 42);
@@ -501,7 +501,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             this.numMinLoops.MaximumValue = 99999;
             this.numMinLoops.MinimumValue = 0;
             this.numMinLoops.Name = "numMinLoops";
-            this.numMinLoops.NumberOption = Logic.ValvivelNumberOption.NoNumber;
+            this.numMinLoops.NumberOption = ValvivelNumberOption.NoNumber;
             this.numMinLoops.RandomValue1 = 0;
             this.numMinLoops.RandomValue2 = 0;
             this.numMinLoops.Size = new System.Drawing.Size(426, 42);
@@ -520,7 +520,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             this.timMaxDuration.RandomValue2Ms = ((uint)(0u));
             this.timMaxDuration.Size = new System.Drawing.Size(426, 42);
             this.timMaxDuration.TabIndex = 2;
-            this.timMaxDuration.TimeOption = Logic.ValvivelTimeOption.NoTime;
+            this.timMaxDuration.TimeOption = ValvivelTimeOption.NoTime;
             // 
             // timMinDuration
             // 
@@ -535,7 +535,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             this.timMinDuration.RandomValue2Ms = ((uint)(0u));
             this.timMinDuration.Size = new System.Drawing.Size(426, 42);
             this.timMinDuration.TabIndex = 1;
-            this.timMinDuration.TimeOption = Logic.ValvivelTimeOption.NoTime;
+            this.timMinDuration.TimeOption = ValvivelTimeOption.NoTime;
             // 
             // ValvivelTaskDurationEditor
             // 

@@ -180,7 +180,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
                 _uploadThread.StartUpload(_profile, cboComPorts.Text, !_compiled);
                 // Saved only when an upload is started, so the next RefreshComPortsComboBox
                 // preselects this port.
-                ValvivelSettings.SaveValue<String>("UploadFormComPort", cboComPorts.SelectedItem.ToString());
+                ValvivelSettings.SaveValue("UploadFormComPort", cboComPorts.SelectedItem.ToString());
             }
         }
 

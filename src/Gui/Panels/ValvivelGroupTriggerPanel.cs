@@ -328,7 +328,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
         pastedGroupTrigger.Label = string.Format("{0} - {1} ({2})", this._copiedGroupTrigger.Label, "Copy".Translate(), counter++);
 
       // apply group action
-      if (pastedGroupTrigger.Type != GroupTriggerType.Undefined)
+      if (pastedGroupTrigger.Type != ValvivelGroupActionType.SimpleGroupTrigger)
         pastedGroupTrigger.GroupAction.ApplyGroupAction(this._profile, pastedGroupTrigger);
 
       // add group trigger

@@ -175,9 +175,9 @@ namespace VALVIVEL.PrireVan.Gui.Panels
             UpdateTriggerList(true);
         }
 
-        public void NotifyGroupTriggerChanged(GroupAction.ValvivelGroupTrigger groupTrigger)
+        public void NotifyGroupTriggerChanged(Logic.GroupAction.ValvivelGroupTrigger groupTrigger)
         {
-            if (groupTrigger.Type == GroupAction.ValvivelGroupActionType.SimpleGroupTrigger)
+            if (groupTrigger.Type == Logic.GroupAction.ValvivelGroupActionType.SimpleGroupTrigger)
             {
                 // Only simple group actions copy their values into the channel's own instance. For
                 // other group types, only the list is refreshed.
@@ -189,7 +189,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
             UpdateTriggerList(true);
         }
 
-        public void NotifyGroupTriggerDeleted(GroupAction.ValvivelGroupTrigger groupTrigger)
+        public void NotifyGroupTriggerDeleted(Logic.GroupAction.ValvivelGroupTrigger groupTrigger)
         {
             _pin.Triggers.RemoveAll(i => i.ID == groupTrigger.Trigger.ID);
             // A channel left with no actions after a group action is deleted is switched off.
