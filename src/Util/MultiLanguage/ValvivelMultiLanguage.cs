@@ -18,6 +18,11 @@ namespace VALVIVEL.PrireVan.Util.MultiLanguage
         public const string DEFAULT_LANGUAGE = "en-US";
 
         /// <summary>
+        /// Controls mit diesem Tag werden samt ihren Unterelementen nicht übersetzt.
+        /// </summary>
+        public const string IGNORE_LANGUAGE_TAG = "IGNORE_LANGUAGE";
+
+        /// <summary>
         /// Texte der aktuellen Sprache (leer für Englisch).
         /// </summary>
         private static Dictionary<string, string> _texts = new Dictionary<string, string>();
@@ -100,7 +105,7 @@ namespace VALVIVEL.PrireVan.Util.MultiLanguage
             var translator = WinFormsTranslatorFactory.DefaultInstance.CreateTranslator(control);
             string[][] texts;
 
-            if (translator == null)
+            if (translator == null || translator.Tag == IGNORE_LANGUAGE_TAG)
                 return;
 
             var current = translator.Strings;
