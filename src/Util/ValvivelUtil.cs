@@ -95,7 +95,7 @@ namespace VALVIVEL.PrireVan.Util
         {
             // Prepare process
             var process = new Process();
-            process.StartInfo.FileName = fileName;
+            process.StartInfo.FileName = fileName.Trim('"'); // Mono refuses a quoted FileName; Windows takes it unquoted as well
             process.StartInfo.Arguments = arguments;
             process.StartInfo.CreateNoWindow = true;
 
@@ -140,7 +140,7 @@ namespace VALVIVEL.PrireVan.Util
                 // Kill the process when handler returns true
                 if (updateHandler != null)
                     if (updateHandler())
-                        process.Kill();
+                        try { process.Kill(); } catch (InvalidOperationException) { } catch (Win32Exception) { } // it may have ended meanwhile
             }
             Thread.Sleep(200);
             process.Close();
