@@ -478,7 +478,7 @@ const unsigned long __phase4Byte [] =
                         _progress = new ValvivelBuildProgress(ValvivelBuildStep.Verify);
 
                         // Die Timer-Weite für den verify-Prozess wird aus der Upload-Zeit ohne Overhead abgeleitet:
-                        _uploadProgressTimer.Interval = (int)((_uploadTimeMs - _uploadTimeOverheadMs) * 0.85f / 100);
+                        _uploadProgressTimer.Interval = Math.Max(1, (int)((_uploadTimeMs - _uploadTimeOverheadMs) * 0.85f / 100)); // ab 1 ms, sonst wirft der Timer bei kleinen Programmen
                         _uploadProgressTimer.Enabled = true;
                         Started.Raise(this, _progress);
 
