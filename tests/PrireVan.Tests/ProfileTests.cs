@@ -4,6 +4,9 @@ using VALVIVEL.PrireVan.Gui.Editors;
 using VALVIVEL.PrireVan.Logic;
 using Xunit;
 
+// The tests share the program folder, the settings and the language; Windows Forms wants one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VALVIVEL.PrireVan.Tests
 {
     public class ProfileTests
