@@ -351,7 +351,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             // leaves _compiled unchanged.
             if (e.Status == ValvivelBuildStatus.Error)
             {
-                ValvivelErrorForm.Show(_profile, e.Error.Exception);
+                ValvivelErrorForm.Show(_profile, e.Error);
             }
             else if (e.Status == ValvivelBuildStatus.Success)
             {
@@ -395,7 +395,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             barProgressUpload.Finish(e);
             if (e.Status == ValvivelBuildStatus.Error)
             {
-                ValvivelErrorForm.Show(_profile, e.Error.Exception);
+                ValvivelErrorForm.Show(_profile, e.Error);
             }
         }
 

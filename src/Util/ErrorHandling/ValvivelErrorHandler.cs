@@ -236,12 +236,12 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
             // extract method signatures from all stack lines
             foreach (var exception in exceptions)
             {
-                stackLines = exception.StackTrace.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                stackLines = exception.StackTrace.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < stackLines.Length; i++)
                 {
-                    // Separator lines between rethrow segments and remoting sections are not
-                    // method calls and would not parse as such.
-                    if (!stackLines[i].Contains("Exception rethrown at") && !stackLines[i].Contains("Server stack trace"))
+                    // Separator lines between rethrow segments and remoting sections, and Mono's
+                    // "(wrapper ...)" lines, are not method calls and would not parse as such.
+                    if (!stackLines[i].Contains("Exception rethrown at") && !stackLines[i].Contains("Server stack trace") && !stackLines[i].Contains("(wrapper"))
                     {
                         nextCall = new ValvivelCall(stackLines[i]);
                         if (!nextCall.IsDotNetCall)
