@@ -7,9 +7,6 @@ using VALVIVEL.PrireVan.Util;
 using VALVIVEL.PrireVan.Util.ErrorHandling;
 using Xunit;
 
-// ValvivelSettings ist statisch: Tests, die es umstellen, dürfen nicht parallel laufen
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace VALVIVEL.PrireVan.Tests
 {
     public class ErrorAndOptionsTests
