@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using VALVIVEL.PrireVan.Logic;
-using VALVIVEL.PrireVan.Logic.GroupAction;
 using VALVIVEL.PrireVan.Properties;
 using VALVIVEL.PrireVan.Util;
 using VALVIVEL.PrireVan.Util.MultiLanguage;
@@ -137,24 +136,10 @@ namespace VALVIVEL.PrireVan.Gui.Forms
 
         private bool CheckValues()
         {
-            ValvivelGroupTrigger groupTrigger = null;
-
             if (_trigger.Task.Label.Trim().IsNullOrEmpty())
             {
                 MessageBox.Show(ValvivelMultiLanguage.Translate("Please enter a label for this action!"), ValvivelMultiLanguage.Translate("Invalid input!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
-            }
-
-            // A running light removes its ID from every channel when it is applied again, so only
-            // its own channels may use it.
-            if (_trigger.IsGroupTrigger)
-            {
-                groupTrigger = _profile.GroupTriggers.First(i => i.Trigger.ID == _trigger.ID);
-                if (groupTrigger.Type == ValvivelGroupActionType.RunningLight && !groupTrigger.GroupAction.Pins.Contains(_pin.PinID))
-                {
-                    MessageBox.Show(ValvivelMultiLanguage.Translate("The running light '{0}' creates the actions of its channels itself. Please add this channel to the running light in the group trigger editor.", groupTrigger.Label), ValvivelMultiLanguage.Translate("Invalid input!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
             }
 
             return edtTrigger.CheckValues() && edtTask.CheckValues();
