@@ -11,7 +11,7 @@ dotnet build src/PrireVan.csproj --nologo -v q
 mono stubs/VersionSite/VersionSite.exe >/dev/null 2>&1 &
 site=$!
 trap 'kill $site 2>/dev/null || true' EXIT
-export MONO_IOMAP=all SystemRoot="$PWD/stubs/Windows"
+export MONO_IOMAP=all SystemRoot="$PWD/stubs/Windows" FONTCONFIG_FILE="$PWD/fonts.conf"
 if [ -n "${DISPLAY:-}" ]; then
   mono src/bin/Debug/net48/PrireVan.exe "${args[@]}"
 else

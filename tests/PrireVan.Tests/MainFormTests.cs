@@ -62,6 +62,28 @@ namespace VALVIVEL.PrireVan.Tests
         }
 
         [Fact]
+        public void ProfileOpenedAfterOneWithAnHoursTimerKeepsItsOwnValues()
+        {
+            var hours = Path.Combine(Path.GetTempPath(), "MainFormTestHours.xml");
+            var millis = Path.Combine(Path.GetTempPath(), "MainFormTestMillis.xml");
+            using (var form = Start(string.Empty))
+            {
+                ValvivelLogic.DefaultInstance.CurrentProfile.LedShutdownTimerMs = 5 * 60 * 60 * 1000;
+                ValvivelLogic.DefaultInstance.CurrentProfile.SaveToFile(hours);
+                ValvivelLogic.DefaultInstance.CurrentProfile.LedShutdownTimerMs = 2000;
+                ValvivelLogic.DefaultInstance.CurrentProfile.SaveToFile(millis);
+            }
+
+            using (var form = Start(hours))
+            {
+                typeof(ValvivelMainForm).GetMethod("OpenProfile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { millis });
+
+                Assert.Equal(2000u, ValvivelLogic.DefaultInstance.CurrentProfile.LedShutdownTimerMs);
+                Assert.Equal("MainFormTestMillis.xml - " + Application.ProductName, form.Text);
+            }
+        }
+
+        [Fact]
         public void ViewMenuShowsOneConnectorOrBothAndRemembersIt()
         {
             using (var form = Start(string.Empty))

@@ -154,26 +154,27 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             set
             {
                 // Picks the largest unit whose threshold is reached. Integer division drops the
-                // remainder, so 330,000 ms shows as 5 m and reads back as 300,000.
+                // remainder, so 330,000 ms shows as 5 m and reads back as 300,000. The unit is set
+                // before the number, so the number is not clamped by the previous unit's limit.
                 if (value >= 4 * 60 * 60 * 1000)    // 4 h
                 {
-                    this.txtValue.Text = (value / 60 / 60 / 1000).ToString();
                     this.cboUnit.SelectedItem = this.cboUnit.Items[3];
+                    this.txtValue.Text = (value / 60 / 60 / 1000).ToString();
                 }
                 else if (value >= 5 * 60 * 1000)    // 5 min
                 {
-                    this.txtValue.Text = (value / 60 / 1000).ToString();
                     this.cboUnit.SelectedItem = this.cboUnit.Items[2];
+                    this.txtValue.Text = (value / 60 / 1000).ToString();
                 }
                 else if (value >= 60 * 1000)        // 1 min
                 {
-                    this.txtValue.Text = (value / 1000).ToString();
                     this.cboUnit.SelectedItem = this.cboUnit.Items[1];
+                    this.txtValue.Text = (value / 1000).ToString();
                 }
                 else
                 {
-                    this.txtValue.Text = value.ToString();
                     this.cboUnit.SelectedItem = this.cboUnit.Items[0];
+                    this.txtValue.Text = value.ToString();
                 }
             }
         }

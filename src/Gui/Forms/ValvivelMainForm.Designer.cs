@@ -346,7 +346,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             this.pnlConnectors.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlConnectors.Location = new System.Drawing.Point(0, 24);
             this.pnlConnectors.Name = "pnlConnectors";
-            this.pnlConnectors.Size = new System.Drawing.Size(734, 775);
+            this.pnlConnectors.Size = new System.Drawing.Size(724, 775);
             this.pnlConnectors.TabIndex = 1;
             this.pnlConnectors.SizeChanged += new System.EventHandler(this.pnlConnectors_SizeChanged);
             // 
@@ -388,10 +388,10 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             // 
             this.pnlRight.Controls.Add(this.splRight);
             this.pnlRight.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlRight.Location = new System.Drawing.Point(734, 24);
+            this.pnlRight.Location = new System.Drawing.Point(724, 24);
             this.pnlRight.Name = "pnlRight";
             this.pnlRight.Padding = new System.Windows.Forms.Padding(4, 4, 4, 0);
-            this.pnlRight.Size = new System.Drawing.Size(530, 775);
+            this.pnlRight.Size = new System.Drawing.Size(540, 775);
             this.pnlRight.TabIndex = 2;
             // 
             // splRight
@@ -408,7 +408,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             // splRight.Panel2
             // 
             this.splRight.Panel2.Controls.Add(this.edtProfileOptions);
-            this.splRight.Size = new System.Drawing.Size(522, 771);
+            this.splRight.Size = new System.Drawing.Size(532, 771);
             this.splRight.SplitterDistance = 377;
             this.splRight.TabIndex = 0;
             // 
@@ -417,7 +417,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             this.grpGroupTriggers.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpGroupTriggers.Location = new System.Drawing.Point(0, 0);
             this.grpGroupTriggers.Name = "grpGroupTriggers";
-            this.grpGroupTriggers.Size = new System.Drawing.Size(522, 377);
+            this.grpGroupTriggers.Size = new System.Drawing.Size(532, 377);
             this.grpGroupTriggers.TabIndex = 0;
             // 
             // edtProfileOptions
@@ -426,7 +426,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             this.edtProfileOptions.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edtProfileOptions.Location = new System.Drawing.Point(0, 0);
             this.edtProfileOptions.Name = "edtProfileOptions";
-            this.edtProfileOptions.Size = new System.Drawing.Size(522, 390);
+            this.edtProfileOptions.Size = new System.Drawing.Size(532, 390);
             this.edtProfileOptions.TabIndex = 0;
             // 
             // tmrAutoSave

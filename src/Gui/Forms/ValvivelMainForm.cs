@@ -416,7 +416,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
 
         private void ValvivelMainForm_Load(object sender, EventArgs e)
         {
-            ValvivelSettings.LoadForm(this, new Size(1280, 860));
+            ValvivelSettings.LoadForm(this, new Size(1150, 850));
             splRight.SplitterDistance = ValvivelSettings.LoadValue<int>(ValvivelSettings.SETTING_MAIN_FORM_SPLITTER_POSITION);
             UpdateLanguageMenu();
             LayoutConnectors();

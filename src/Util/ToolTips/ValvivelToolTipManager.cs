@@ -49,11 +49,13 @@ namespace VALVIVEL.PrireVan.Util.ToolTips
             {
                 ((Control)control).MouseHover += Control_MouseHover;
                 ((Control)control).MouseLeave += Control_MouseLeave;
+                ((Control)control).MouseDown += Control_MouseDown;
             }
             else if (control is ToolStripItem)
             {
                 ((ToolStripItem)control).MouseHover += Control_MouseHover;
                 ((ToolStripItem)control).MouseLeave += Control_MouseLeave;
+                ((ToolStripItem)control).MouseDown += Control_MouseDown;
             }
         }
 
@@ -73,11 +75,13 @@ namespace VALVIVEL.PrireVan.Util.ToolTips
             {
                 ((Control)control).MouseHover -= Control_MouseHover;
                 ((Control)control).MouseLeave -= Control_MouseLeave;
+                ((Control)control).MouseDown -= Control_MouseDown;
             }
             else if (control is ToolStripItem)
             {
                 ((ToolStripItem)control).MouseHover -= Control_MouseHover;
                 ((ToolStripItem)control).MouseLeave -= Control_MouseLeave;
+                ((ToolStripItem)control).MouseDown -= Control_MouseDown;
             }
         }
 
@@ -118,6 +122,14 @@ namespace VALVIVEL.PrireVan.Util.ToolTips
         }
 
         private static void Control_MouseLeave(object sender, EventArgs e)
+        {
+            HideToolTip();
+        }
+
+        /// <summary>
+        /// Ein Klick öffnet oft einen Dialog, danach kommt kein MouseLeave mehr.
+        /// </summary>
+        private static void Control_MouseDown(object sender, MouseEventArgs e)
         {
             HideToolTip();
         }
