@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace VALVIVEL.PrireVan.Util.MultiLanguage.WinForms
@@ -7,41 +5,15 @@ namespace VALVIVEL.PrireVan.Util.MultiLanguage.WinForms
     #region Class TranslatorMenuStrip
 
     /// <summary>
-    /// Translator for a MenuStrip: it has no text of its own, its items are its children.
+    /// Translator for a MenuStrip: like any ToolStrip, its items are its children.
     /// </summary>
-    public class TranslatorMenuStrip : IValvivelTranslator
+    public class TranslatorMenuStrip : TranslatorToolStrip
     {
-        #region Field
-
-        private MenuStrip _control;
-
-        #endregion
-
         #region Constructor
 
         public TranslatorMenuStrip(MenuStrip control)
-        { _control = control; }
-
-        #endregion
-
-        #region IValvivelTranslator Member
-
-        public List<string> Strings
-        {
-            get { return new List<string>(); }
-            set { }
-        }
-
-        public string Tag
-        { get { return (_control.Tag != null) ? _control.Tag.ToString() : string.Empty; } }
-
-        public string Name
-        { get { return _control.Name; } }
-
-        public List<object> Children
-        {
-            get { return _control.Items.Cast<object>().ToList(); }
-        }
+            : base(control)
+        { }
 
         #endregion
     }

@@ -7,7 +7,8 @@ namespace VALVIVEL.PrireVan.Util.MultiLanguage.WinForms
     #region Class TranslatorToolStrip
 
     /// <summary>
-    /// Translator for a ToolStrip: it has no text of its own, its items are its children.
+    /// Translator for a ToolStrip (and, through its subclasses, a MenuStrip or StatusStrip): it has no
+    /// text of its own, its items are its children.
     /// </summary>
     public class TranslatorToolStrip : IValvivelTranslator
     {
