@@ -48,6 +48,7 @@ namespace VALVIVEL.PrireVan.Tests
                     Assert.Equal("Optionen", form.Text);
                     Assert.Equal("&Alles zurücksetzen", button.Text);
                     Assert.Equal("Flash: 12.345 von 32.256 Bytes (38%)", "Flash: {0:n0} of {1:n0} bytes ({2:n0}%)".Translate(12345, 32256, 38));
+                    Assert.Equal("No such text 1.234", "No such text {0:n0}".Translate(1234));
                 }
                 finally
                 {

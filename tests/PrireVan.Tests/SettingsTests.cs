@@ -1,12 +1,11 @@
 using System.Drawing;
 using System.IO;
 using VALVIVEL.PrireVan.Util;
-using VALVIVEL.PrireVan.Util.MultiLanguage;
 using Xunit;
 
 namespace VALVIVEL.PrireVan.Tests
 {
-    public class SettingsAndLanguageTests
+    public class SettingsTests
     {
         [Fact]
         public void SettingsKeepPointAndSizeAndFallBackForABrokenFile()
@@ -27,15 +26,6 @@ namespace VALVIVEL.PrireVan.Tests
             ValvivelSettings.FileName = file;
             Assert.True(ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_SHOW_TOOL_TIPS));
             Assert.Equal(300000u, ValvivelSettings.LoadValue<uint>(ValvivelSettings.SETTING_OPTIONS_AUTO_SAVE_INTERVAL_MS));
-        }
-
-        [Fact]
-        public void TranslateFallsBackToEnglishAndFormatsArgs()
-        {
-            ValvivelMultiLanguage.SwitchLanguage("en-US");
-
-            Assert.Equal("No such text here", "No such text here".Translate());
-            Assert.Equal("Channel 7 of 1,234", ValvivelMultiLanguage.Translate("Channel {0} of {1:n0}", 7, 1234));
         }
     }
 }
