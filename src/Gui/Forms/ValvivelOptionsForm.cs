@@ -12,11 +12,6 @@ namespace VALVIVEL.PrireVan.Gui.Forms
     /// </summary>
     public partial class ValvivelOptionsForm : Form
     {
-        /// <summary>
-        /// Wert von Settings.Default.ActionTemplateDirectory für den Ordner "Templates" neben dem Programm.
-        /// </summary>
-        private const string _DEFAULT_TEMPLATE_DIRECTORY = "default";
-
         public ValvivelOptionsForm()
         {
             InitializeComponent();
@@ -35,7 +30,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
             numAutoSaveInterval.Value = ValvivelSettings.LoadValue<uint>(ValvivelSettings.SETTING_OPTIONS_AUTO_SAVE_INTERVAL_MS) / 60000;
             numAutoSaveInterval.Enabled = chkAutoSaveEnabled.Checked;
 
-            rdoTemplatesDefault.Checked = Settings.Default.ActionTemplateDirectory == _DEFAULT_TEMPLATE_DIRECTORY;
+            rdoTemplatesDefault.Checked = Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE;
             rdoTemplatesCustom.Checked = !rdoTemplatesDefault.Checked;
             txtTemplateDirectory.Text = rdoTemplatesCustom.Checked ? Settings.Default.ActionTemplateDirectory : String.Empty;
             txtTemplateDirectory.Enabled = btnBrowseTemplateDirectory.Enabled = rdoTemplatesCustom.Checked;
@@ -71,7 +66,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string templateDirectory = rdoTemplatesDefault.Checked ? _DEFAULT_TEMPLATE_DIRECTORY : txtTemplateDirectory.Text.Trim();
+            string templateDirectory = rdoTemplatesDefault.Checked ? ValvivelUtil.SETTINGS_DEFAULT_VALUE : txtTemplateDirectory.Text.Trim();
 
             // Ein Vorlagen-Ordner, in den nicht geschrieben werden kann, wird abgelehnt
             if (rdoTemplatesCustom.Checked && (templateDirectory.IsNullOrEmpty() || !ValvivelUtil.CheckDirectoryAccess(templateDirectory, false, true)))
