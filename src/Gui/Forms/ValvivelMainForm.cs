@@ -79,6 +79,8 @@ namespace VALVIVEL.PrireVan.Gui.Forms
 
             if (ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_CHECK_FOR_NEW_VERSION))
             {
+                // Die Antwort kommt per BeginInvoke zurück, dafür braucht das Fenster schon ein Handle
+                CreateHandle();
                 _logic.VersionChecker.VersionUpdated += VersionChecker_VersionUpdated;
                 _logic.VersionChecker.GetCurrentVersionAsync();
             }
