@@ -302,10 +302,9 @@ namespace VALVIVEL.PrireVan.Gui.Forms
         /// </summary>
         private void LayoutConnectors()
         {
-            int top = 0;
+            int top = pnlConnectors.AutoScrollPosition.Y;
             int width = pnlConnectors.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
 
-            top = pnlConnectors.AutoScrollPosition.Y;
             foreach (var connector in new[] { new Control[] { lblConnector1, cnpConnector1 }, new Control[] { lblConnector2, cnpConnector2 } })
             {
                 if (!connector[0].Visible)
