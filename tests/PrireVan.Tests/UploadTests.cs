@@ -20,8 +20,8 @@ namespace VALVIVEL.PrireVan.Tests
         public UploadTests()
         {
             // Under dotnet test the program's folder (Application.StartupPath) is the test host's
-            // folder, so the stand-ins that the build put into the output's Build folder go there too.
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Build");
+            // folder, so the stand-ins that the build put into the test output's Build folder go there too.
+            string source = Path.Combine(Path.GetDirectoryName(typeof(UploadTests).Assembly.Location), "Build");
             string target = Path.Combine(Application.StartupPath, "Build");
             if (Path.GetFullPath(source) != Path.GetFullPath(target))
                 foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
