@@ -30,6 +30,17 @@ namespace VALVIVEL.PrireVan.Tests
         }
 
         [Fact]
+        public void StackLineWithDottedParameterTypesGivesTypeAndMethodAsTheReportPrintsThem()
+        {
+            var call = new ValvivelCall(@"   at VALVIVEL.PrireVan.Gui.Forms.ValvivelMainForm.mnuHelpCheckForUpdates_Click(System.Object sender, System.EventArgs e) in C:\src\ValvivelMainForm.cs:line 42");
+            var constructor = new ValvivelCall(@"   at VALVIVEL.PrireVan.Logic.ValvivelProfile..ctor(System.String name)");
+
+            Assert.Equal("VALVIVEL.PrireVan.Gui.Forms.ValvivelMainForm.mnuHelpCheckForUpdates_Click", call.ReflectedType + "." + call.MethodName);
+            Assert.Equal(42, call.SourceLineNumber);
+            Assert.Equal("VALVIVEL.PrireVan.Logic.ValvivelProfile..ctor", constructor.ReflectedType + "." + constructor.MethodName);
+        }
+
+        [Fact]
         public void OptionsOkPathPersistsThroughTheSettingsFile()
         {
             ValvivelSettings.FileName = Path.GetTempFileName();

@@ -20,10 +20,10 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
             // with dots do not affect the method name; the last segment is the name.
             string[] partsMethodSignature = MethodSignature.GetBefore("(", true).Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
             MethodName = partsMethodSignature[partsMethodSignature.Length - 1];
-            // The signature still contains the parameter list, so a dot inside a parameter type
-            // would move LastIndexOf into the parentheses; for a plain "A.B.Run()" this yields
+            // The type is cut from the text before the parenthesis too, so dotted parameter types
+            // do not move LastIndexOf into the parameter list; "A.B.Run(System.Object o)" yields
             // "A.B".
-            ReflectedType = MethodSignature.Substring(0, MethodSignature.LastIndexOf("."));
+            ReflectedType = MethodSignature.Substring(0, MethodSignature.GetBefore("(", true).LastIndexOf("."));
             // A constructor appears as "Type..ctor(", which leaves a trailing dot after the cut
             // above and an empty entry that the split drops.
             if (ReflectedType.EndsWith(".")) ReflectedType = ReflectedType.Substring(0, ReflectedType.Length - 1);
