@@ -146,6 +146,32 @@ namespace VALVIVEL.PrireVan.Tests
         }
 
         [Fact]
+        public void TriggerEditorShowingASingleTriggerHidesTheGroupTriggerNoteAndKeepsItsID()
+        {
+            var profile = NewProfile();
+            var groupTrigger = new ValvivelGroupTrigger { Label = "Throttle" };
+            groupTrigger.Trigger.IsGroupTrigger = true;
+            profile.GroupTriggers.Add(groupTrigger);
+            var single = new ValvivelTrigger { Type = ValvivelTriggerType.InputValueGreaterThan };
+            var id = single.ID;
+            using (var host = new Form())
+            {
+                var editor = new ValvivelTriggerEditor();
+                host.Controls.Add(editor);
+                host.Show();
+                editor.Init(profile, profile.Pins[0], false);
+
+                editor.ShowTrigger(new ValvivelTrigger(groupTrigger.Trigger));
+                Assert.True(F<Label>(editor, "lblGroupTrigger").Visible);
+                editor.ShowTrigger(new ValvivelTrigger());
+                Assert.False(F<Label>(editor, "lblGroupTrigger").Visible);
+                editor.ShowTrigger(single);
+            }
+
+            Assert.Equal(id, single.ID);
+        }
+
+        [Fact]
         public void ActionSavedAsTemplateIsAppliedToAnotherActionThatKeepsItsOwnID()
         {
             var directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

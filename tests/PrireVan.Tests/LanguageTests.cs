@@ -1,8 +1,12 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using VALVIVEL.PrireVan.Gui.Editors;
 using VALVIVEL.PrireVan.Gui.Forms;
+using VALVIVEL.PrireVan.Gui.Panels;
 using VALVIVEL.PrireVan.Util;
 using VALVIVEL.PrireVan.Util.MultiLanguage;
 using Xunit;
@@ -56,6 +60,24 @@ namespace VALVIVEL.PrireVan.Tests
                 }
                 Assert.Equal("Options", form.Text);
                 Assert.Equal("&Reset all settings", button.Text);
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitchPassesAPanelWithoutProfileAndNoLongerReachesADisposedEditor()
+        {
+            var panel = new ValvivelGroupTriggerPanel();
+            var editor = new ValvivelProfileOptionsEditor();
+            editor.Dispose();
+            try
+            {
+                ValvivelMultiLanguage.SwitchLanguage("en-US");
+                var handlers = ((Delegate)typeof(ValvivelMultiLanguage).GetField("LanguageChanged", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).GetInvocationList();
+                Assert.DoesNotContain(handlers, i => i.Target == editor);
+            }
+            finally
+            {
+                panel.Dispose();
             }
         }
     }

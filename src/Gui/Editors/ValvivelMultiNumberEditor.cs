@@ -86,10 +86,11 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
         private void txtFixedNumber_TextChanged(object sender, EventArgs e)
         {
-            // An emptied box falls back to the minimum so int.Parse never sees empty text. Each
-            // Text assignment here raises TextChanged again, so the handler re-enters with the
-            // clamped text and the change event may fire more than once for one edit.
-            if (txtFixedNumber.Text.IsNullOrEmpty())
+            // An emptied box, or pasted text that is no number, falls back to the minimum so
+            // int.Parse never sees it. Each Text assignment here raises TextChanged again, so the
+            // handler re-enters with the clamped text and the change event may fire more than
+            // once for one edit.
+            if (!int.TryParse(txtFixedNumber.Text, out _))
                 txtFixedNumber.Text = _minimumValue.ToString();
 
             if (int.Parse(txtFixedNumber.Text) < _minimumValue)
@@ -103,7 +104,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
         private void txtRandomNumber1_TextChanged(object sender, EventArgs e)
         {
-            if (txtRandomNumber1.Text.IsNullOrEmpty())
+            if (!int.TryParse(txtRandomNumber1.Text, out _))
                 txtRandomNumber1.Text = _minimumValue.ToString();
 
             if (int.Parse(txtRandomNumber1.Text) < _minimumValue)
@@ -122,7 +123,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
         private void txtRandomNumber2_TextChanged(object sender, EventArgs e)
         {
-            if (txtRandomNumber2.Text.IsNullOrEmpty())
+            if (!int.TryParse(txtRandomNumber2.Text, out _))
                 txtRandomNumber2.Text = _minimumValue.ToString();
 
             if (int.Parse(txtRandomNumber2.Text) < _minimumValue)
@@ -145,6 +146,9 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             txtFixedNumber.Enabled = optFixedNumber.Checked;
             txtRandomNumber1.Enabled = optRandomNumber.Checked;
             txtRandomNumber2.Enabled = optRandomNumber.Checked;
+            // The range's validity depends on the mode, so its colour is set again.
+            txtRandomNumber1.BackColor = CheckValues() ? ValvivelUtil.CONTROL_COLOR_VALID : ValvivelUtil.CONTROL_COLOR_INVALID;
+            txtRandomNumber2.BackColor = txtRandomNumber1.BackColor;
 
             NumberOptionChanged.Raise(this);
         }

@@ -94,6 +94,9 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             numFixedValue.Enabled = optFixedValue.Checked;
             numRandomValue1.Enabled = optRandomValue.Checked;
             numRandomValue2.Enabled = optRandomValue.Checked;
+            // The range's validity depends on the mode, so its colour is set again.
+            numRandomValue1.ValueBackColor = CheckValues() ? ValvivelUtil.CONTROL_COLOR_VALID : ValvivelUtil.CONTROL_COLOR_INVALID;
+            numRandomValue2.ValueBackColor = numRandomValue1.ValueBackColor;
 
             PercentOptionChanged.Raise(this);
         }

@@ -62,9 +62,9 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
             _eventsLocked = true;
 
-            // Empty text becomes the minimum. One rewrite is always enough, so the checks are
-            // exclusive.
-            if (txtValue.Text.IsNullOrEmpty())
+            // Empty text, or pasted text that is no number, becomes the minimum. One rewrite is
+            // always enough, so the checks are exclusive.
+            if (!int.TryParse(txtValue.Text, out _))
                 txtValue.Text = MinimumValue.ToString();
             else if (int.Parse(txtValue.Text) < MinimumValue)
                 txtValue.Text = MinimumValue.ToString();

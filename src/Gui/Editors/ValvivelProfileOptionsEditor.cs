@@ -85,8 +85,10 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                 components.Dispose();
             }
 
-            // Pairs with RegisterToolTips in the constructor, so the manager holds no entries for
-            // controls of a disposed editor.
+            // Pairs with RegisterToolTips and the language event in the constructor, so neither
+            // the manager nor the static event holds on to a disposed editor.
+            if (disposing)
+                ValvivelMultiLanguage.LanguageChanged -= ValvivelMultiLanguage_LanguageChanged;
             this.UnregisterToolTips();
             base.Dispose(disposing);
         }
@@ -209,20 +211,21 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             // raising ValuesChanged a second time.
             _isInitialized = false;
 
-            // Admin mode skips the clamp, so any value the box can hold goes to the profile. With
-            // MaxLength 4 that is at most 9999, which fits Int32.
+            // Admin mode skips the clamp, so any value the box can hold goes to the profile, and an
+            // empty box gives 0. With MaxLength 4 that is at most 9999, which fits Int32.
             if (!ValvivelUtil.AdminMode)
             {
-                // An empty box is stored as 0 rather than left unparsed. Values above 1023 are cut
-                // down, so typing 2000 leaves "1023" in the box and in the profile.
-                if (this.txtCalibrationAutoMinValue.Text.IsNullOrEmpty())
+                // An empty box, or pasted text that is no number, is stored as 0 rather than left
+                // unparsed. Values above 1023 are cut down, so typing 2000 leaves "1023" in the box
+                // and in the profile.
+                if (!Int32.TryParse(this.txtCalibrationAutoMinValue.Text, out _))
                     this.txtCalibrationAutoMinValue.Text = "0";
                 else if (Int32.Parse(this.txtCalibrationAutoMinValue.Text) > 1023)
                     this.txtCalibrationAutoMinValue.Text = "1023";
             }
 
             // This runs after the clamp, so the profile receives the value now shown in the box.
-            _profile.CalibrationAutoMinValue = Int32.Parse(this.txtCalibrationAutoMinValue.Text);
+            _profile.CalibrationAutoMinValue = Int32.TryParse(this.txtCalibrationAutoMinValue.Text, out int value) ? value : 0;
             this.ValuesChanged.Raise(this);
             _isInitialized = true;
         }
@@ -238,13 +241,13 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
             if (!ValvivelUtil.AdminMode)
             {
-                if (this.txtCalibrationManualMinValue.Text.IsNullOrEmpty())
+                if (!Int32.TryParse(this.txtCalibrationManualMinValue.Text, out _))
                     this.txtCalibrationManualMinValue.Text = "0";
                 else if (Int32.Parse(this.txtCalibrationManualMinValue.Text) > 1023)
                     this.txtCalibrationManualMinValue.Text = "1023";
             }
 
-            _profile.CalibrationManualMinValue = Int32.Parse(this.txtCalibrationManualMinValue.Text);
+            _profile.CalibrationManualMinValue = Int32.TryParse(this.txtCalibrationManualMinValue.Text, out int value) ? value : 0;
             this.ValuesChanged.Raise(this);
             _isInitialized = true;
         }
@@ -260,13 +263,13 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
             if (!ValvivelUtil.AdminMode)
             {
-                if (this.txtCalibrationManualMaxValue.Text.IsNullOrEmpty())
+                if (!Int32.TryParse(this.txtCalibrationManualMaxValue.Text, out _))
                     this.txtCalibrationManualMaxValue.Text = "0";
                 else if (Int32.Parse(this.txtCalibrationManualMaxValue.Text) > 1023)
                     this.txtCalibrationManualMaxValue.Text = "1023";
             }
 
-            _profile.CalibrationManualMaxValue = Int32.Parse(this.txtCalibrationManualMaxValue.Text);
+            _profile.CalibrationManualMaxValue = Int32.TryParse(this.txtCalibrationManualMaxValue.Text, out int value) ? value : 0;
             this.ValuesChanged.Raise(this);
             _isInitialized = true;
         }
@@ -364,11 +367,12 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             // once.
             _isInitialized = false;
 
-            // Outside admin mode the frequency is kept within 1 to 120 Hz. An empty box or 0
-            // becomes 1, and 250 becomes 120. MaxLength 3 keeps the parse within Int32.
+            // Outside admin mode the frequency is kept within 1 to 120 Hz. An empty box, pasted
+            // text that is no number, or 0 becomes 1, and 250 becomes 120. MaxLength 3 keeps the
+            // parse within Int32.
             if (!ValvivelUtil.AdminMode)
             {
-                if (this.txtSoftPwmFrequencyHz.Text.IsNullOrEmpty())
+                if (!Int32.TryParse(this.txtSoftPwmFrequencyHz.Text, out _))
                     this.txtSoftPwmFrequencyHz.Text = "1";
                 else if (Int32.Parse(this.txtSoftPwmFrequencyHz.Text) < 1)
                     this.txtSoftPwmFrequencyHz.Text = "1";
@@ -376,7 +380,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     this.txtSoftPwmFrequencyHz.Text = "120";
             }
 
-            _profile.SoftPwmFrequencyHz = Int32.Parse(this.txtSoftPwmFrequencyHz.Text);
+            _profile.SoftPwmFrequencyHz = Int32.TryParse(this.txtSoftPwmFrequencyHz.Text, out int value) ? value : 0;
             this.ValuesChanged.Raise(this);
             _isInitialized = true;
         }
@@ -390,11 +394,11 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             // once.
             _isInitialized = false;
 
-            // Outside admin mode the sensibility is kept within 1 to 100 ms. An empty box becomes
-            // 1, and 500 becomes 100.
+            // Outside admin mode the sensibility is kept within 1 to 100 ms. An empty box, or pasted
+            // text that is no number, becomes 1, and 500 becomes 100.
             if (!ValvivelUtil.AdminMode)
             {
-                if (this.txtInputValueSensibilityMs.Text.IsNullOrEmpty())
+                if (!Int32.TryParse(this.txtInputValueSensibilityMs.Text, out _))
                     this.txtInputValueSensibilityMs.Text = "1";
                 else if (Int32.Parse(this.txtInputValueSensibilityMs.Text) < 1)
                     this.txtInputValueSensibilityMs.Text = "1";
@@ -402,7 +406,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     this.txtInputValueSensibilityMs.Text = "100";
             }
 
-            _profile.InputValueSensibilityMs = Int32.Parse(this.txtInputValueSensibilityMs.Text);
+            _profile.InputValueSensibilityMs = Int32.TryParse(this.txtInputValueSensibilityMs.Text, out int value) ? value : 0;
             this.ValuesChanged.Raise(this);
             _isInitialized = true;
         }

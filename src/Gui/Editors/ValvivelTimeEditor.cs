@@ -62,24 +62,25 @@ namespace VALVIVEL.PrireVan.Gui.Editors
         {
             this._eventsLocked = true;
 
-            // Empty text reads as 0 ms, so an empty box becomes the minimum, e.g. "0" with ms when
-            // the minimum is 0.
-            if (this.txtValue.Text.IsNullOrEmpty())
+            // Empty text reads as 0 ms, so an empty box, or pasted text that is no number, becomes
+            // the minimum, e.g. "0" with ms when the minimum is 0.
+            if (!uint.TryParse(this.txtValue.Text, out _))
                 this.ValueMs = this.MinimumValueMs;
+
+            // Keeps hours and minutes within uint milliseconds: 1193 h = 4,294,800,000 ms, and
+            // 1194 h would pass 4,294,967,295. 71582 m = 4,294,920,000 ms. With the five-digit
+            // box, s and ms cannot get that far. This comes before the limits, so they compare a
+            // value that has not wrapped.
+            if (this.cboUnit.SelectedItem.ToString() == "h" && int.Parse(this.txtValue.Text) > 1193)
+                this.txtValue.Text = "1193";
+            else if (this.cboUnit.SelectedItem.ToString() == "m" && int.Parse(this.txtValue.Text) > 71582)
+                this.txtValue.Text = "71582";
 
             if (this.ValueMs < this.MinimumValueMs)
                 this.ValueMs = this.MinimumValueMs;
 
             if (this.ValueMs > this.MaximumValueMs)
                 this.ValueMs = this.MaximumValueMs;
-
-            // Keeps hours and minutes within uint milliseconds: 1193 h = 4,294,800,000 ms, and
-            // 1194 h would pass 4,294,967,295. 71582 m = 4,294,920,000 ms. With the five-digit
-            // box, s and ms cannot get that far.
-            if (this.cboUnit.SelectedItem.ToString() == "h" && int.Parse(this.txtValue.Text) > 1193)
-                this.txtValue.Text = "1193";
-            else if (this.cboUnit.SelectedItem.ToString() == "m" && int.Parse(this.txtValue.Text) > 71582)
-                this.txtValue.Text = "71582";
 
             this._eventsLocked = false;
         }
@@ -154,8 +155,13 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             set
             {
                 // Picks the largest unit whose threshold is reached. Integer division drops the
-                // remainder, so 330,000 ms shows as 5 m and reads back as 300,000. The unit is set
-                // before the number, so the number is not clamped by the previous unit's limit.
+                // remainder, so 330,000 ms shows as 5 m and reads back as 300,000. Unit and number
+                // are set with the events locked, so the clamp runs once, on the new number under
+                // its new unit, when either of them changed.
+                string text = this.txtValue.Text;
+                object unit = this.cboUnit.SelectedItem;
+                bool eventsLocked = this._eventsLocked;
+                this._eventsLocked = true;
                 if (value >= 4 * 60 * 60 * 1000)    // 4 h
                 {
                     this.cboUnit.SelectedItem = this.cboUnit.Items[3];
@@ -176,6 +182,9 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     this.cboUnit.SelectedItem = this.cboUnit.Items[0];
                     this.txtValue.Text = value.ToString();
                 }
+                this._eventsLocked = eventsLocked;
+                if (this.txtValue.Text != text || this.cboUnit.SelectedItem != unit)
+                    this.txtValue_TextChanged(this, EventArgs.Empty);
             }
         }
         public uint MinimumValueMs { get; set; }

@@ -140,14 +140,21 @@ namespace VALVIVEL.PrireVan.Gui.Editors
 
             InitTriggerTypesComboBox();
 
-            // _isInitialized is true again here, so if this changes the selected index,
-            // cboTrigger_SelectedIndexChanged runs and raises TriggerTypeChanged. First throws
-            // when nothing matches. A group trigger must be listed in _profile.GroupTriggers under
-            // the same ID, and a single trigger's Type must be one of the six types listed above.
+            // For a group trigger _isInitialized is true again here, so selecting it runs
+            // cboTrigger_SelectedIndexChanged, which takes the group trigger's values and shows
+            // lblGroupTrigger. A single trigger is selected with the handler off, so showing it
+            // keeps its ID, and lblGroupTrigger is hidden. First throws when nothing matches. A
+            // group trigger must be listed in _profile.GroupTriggers under the same ID, and a
+            // single trigger's Type must be one of the six types listed above.
             if (_trigger.IsGroupTrigger && !_isGroupTriggerEditor)
                 cboTriggerType.SelectedValue = _triggerTypes.First(i => i.Value.Type == ValvivelTriggerSelectionType.GroupTrigger && i.Value.GroupTrigger.Trigger.ID == _trigger.ID).Value;
             else
+            {
+                _isInitialized = false;
                 cboTriggerType.SelectedValue = _triggerTypes.First(i => i.Value.Type == ValvivelTriggerSelectionType.SingleTrigger && i.Value.SingleTriggerType == _trigger.Type).Value;
+                _isInitialized = true;
+                lblGroupTrigger.Visible = false;
+            }
 
             // Random is tested first because choosing RANDOM sets StartPhaseRandom without
             // clearing StartPhaseOn. When both flags are set, the trigger shows as Random.

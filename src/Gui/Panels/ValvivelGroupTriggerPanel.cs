@@ -443,8 +443,10 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
     private void ValvivelMultiLanguage_LanguageChanged(object sender, ValvivelLanguageChangedEventArgs e) {
       // Rebuilding the list brings in translated texts like "[not used]" and the header; tooltips
-      // are registered again so they pick up the new language as well.
-      this.ShowProfile(this._profile);
+      // are registered again so they pick up the new language as well. Before a profile is
+      // shown there is no list to rebuild.
+      if (this._profile != null)
+        this.ShowProfile(this._profile);
       this.UnregisterToolTips();
       this.RegisterToolTips();
     }

@@ -96,8 +96,9 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null)) components.Dispose();
-            // Tooltips are registered with a shared manager, so they are removed when the panel is
-            // disposed.
+            // Tooltips are registered with a shared manager and the language event is static, so
+            // both are removed when the panel is disposed.
+            if (disposing) ValvivelMultiLanguage.LanguageChanged -= ValvivelMultiLanguage_LanguageChanged;
             UnregisterToolTips();
             base.Dispose(disposing);
         }
