@@ -155,8 +155,8 @@ namespace VALVIVEL.PrireVan.Logic.GroupAction
         private uint RunningLightCreateBouncingPhases(ValvivelPin pin, int pinIndex, ValvivelTask task)
         {
             uint taskEndDurationMs = 0;
-            // Throws DivideByZeroException for a single pin, since count becomes 0.
-            int count = (Pins.Count - 1) * 2;
+            // A single pin has one slot and stays on for the whole loop, as without bouncing.
+            int count = Math.Max(1, (Pins.Count - 1) * 2);
             uint pinDurationMs = (uint)(LoopDurationMs / count);
             if (pinIndex > 0) RunningLightAddPhase(task, false, (uint)(pinDurationMs * (pinIndex)));
             RunningLightAddPhase(task, true, pinDurationMs);
