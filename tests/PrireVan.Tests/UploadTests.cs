@@ -71,6 +71,11 @@ namespace VALVIVEL.PrireVan.Tests
 
             Assert.Equal(new[] { "CompileStarted", "CompileFinished Error", "ThreadFailed" }, _events);
             Assert.Contains(_errors, i => i.Contains("__task1Byte: 300 is not a value of unsigned char"));
+
+            // Auto upload stops at the failed conversion.
+            _events.Clear();
+            Run(thread => thread.StartAutoUpload(profile, "COM42", 57600, false, 0, 1));
+            Assert.Equal(new[] { "ThreadFailed" }, _events);
         }
 
         [Fact]

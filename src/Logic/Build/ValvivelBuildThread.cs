@@ -155,7 +155,8 @@ namespace VALVIVEL.PrireVan.Logic.Build
 
         /// <summary>
         /// Keeps uploading until the upload count or time limit is reached or Stop is called. With
-        /// both limits zero or below it runs until Stop. Upload errors do not end the loop here.
+        /// both limits zero or below it runs until Stop. Upload errors do not end the loop here; a
+        /// failed compile ends it before the first upload, as in the manual upload.
         /// </summary>
         private void StartAutoUploadThread()
         {
@@ -165,8 +166,9 @@ namespace VALVIVEL.PrireVan.Logic.Build
             Results = new List<ValvivelBuildProgress>();
             _done = false;
             _cancel = false;
+            _failed = false;
             _builder.CompileSketch();
-            while (!_done && !_cancel)
+            while (!_done && !_cancel && !_failed)
             {
                 _builder.UploadSketch(_comPort, _baudRate, _verify);
                 // The count limit is checked first; Results holds both upload and verify entries,
@@ -177,8 +179,9 @@ namespace VALVIVEL.PrireVan.Logic.Build
             _builder.Finished -= AutoUploadBuilderFinished;
             _builder = null;
             progressTimer.Stop();
-            // Always raises ThreadFinished, even after a cancel.
-            ThreadFinished.Raise(this);
+            // Raises ThreadFailed after a failed compile, else ThreadFinished, even after a cancel.
+            if (_failed) ThreadFailed.Raise(this);
+            else ThreadFinished.Raise(this);
         }
 
         private void AutoUploadBuilderFinished(object sender, ValvivelBuildProgress e)
@@ -193,6 +196,7 @@ namespace VALVIVEL.PrireVan.Logic.Build
                 Results.Add(e);
                 VerifyFinished.Raise(this, e);
             }
+            else if (e.Step == ValvivelBuildStep.Compile && e.Status == ValvivelBuildStatus.Error) _failed = true;
         }
 
         #endregion
