@@ -72,10 +72,16 @@ namespace VALVIVEL.PrireVan.Tests
             Assert.Equal(new[] { "CompileStarted", "CompileFinished Error", "ThreadFailed" }, _events);
             Assert.Contains(_errors, i => i.Contains("__task1Byte: 300 is not a value of unsigned char"));
 
-            // Auto upload stops at the failed conversion.
+            // Auto upload stops at the failed conversion; the same builder converts once the value fits.
             _events.Clear();
             Run(thread => thread.StartAutoUpload(profile, "COM42", 57600, false, 0, 1));
             Assert.Equal(new[] { "ThreadFailed" }, _events);
+            var builder = new ValvivelBuilder(profile);
+            builder.Finished += (s, e) => Add("Finished", e);
+            builder.CompileSketch();
+            profile.Pins[1].Triggers[0].Task.MinLoopsFixed = 255;
+            builder.CompileSketch();
+            Assert.Equal(new[] { "ThreadFailed", "Finished Error", "Finished Success" }, _events);
         }
 
         [Fact]

@@ -171,8 +171,8 @@ const unsigned long __phase4Byte [] =
         private string _sketchConfigFileName = string.Empty;        // Filename für die Konfigurationsdatei des VALVIVEL-Arduino-Sketches
 
         /// <summary>
-        /// Errors are never cleared between runs, so lines left over from a failed run also make
-        /// the next compile or upload fail.
+        /// Errors are cleared at the start of each compile and upload, so lines left over from a
+        /// failed run do not make the next one fail.
         /// </summary>
         private List<string> _errors = new List<string>();
 
@@ -250,6 +250,7 @@ const unsigned long __phase4Byte [] =
             try
             {
                 _cancel = false;
+                _errors.Clear();
                 _progress = new ValvivelBuildProgress(ValvivelBuildStep.Compile);
                 Started.Raise(this, _progress);
 
@@ -369,6 +370,7 @@ const unsigned long __phase4Byte [] =
             {
                 _timer = Stopwatch.StartNew();
                 _cancel = false;
+                _errors.Clear();
                 _progress = new ValvivelBuildProgress(ValvivelBuildStep.Upload);
 
                 Started.Raise(this, _progress);
