@@ -120,8 +120,10 @@ namespace VALVIVEL.PrireVan.Logic
             OtherRunsRandomDurationMaxSum = 0;
             foreach (ValvivelLedPhase ledPhase in LedPhases)
             {
-                // When both flags are set, this first-run-only branch wins for the sums, which
-                // differs from how the lists are built.
+                // A phase carrying both flags is in neither list, so it is left out of the sums too.
+                if ((ledPhase.Options & ValvivelLedPhaseOptions.ExecuteOnFirstRunOnly) == ValvivelLedPhaseOptions.ExecuteOnFirstRunOnly
+                    && (ledPhase.Options & ValvivelLedPhaseOptions.DontExecuteOnFirstRun) == ValvivelLedPhaseOptions.DontExecuteOnFirstRun)
+                    continue;
                 if ((ledPhase.Options & ValvivelLedPhaseOptions.ExecuteOnFirstRunOnly) == ValvivelLedPhaseOptions.ExecuteOnFirstRunOnly)
                 {
                     if (ledPhase.DurationTimeOption == ValvivelTimeOption.FixedTime)
