@@ -318,8 +318,8 @@ namespace System
 		/// <param name="checkOrder">True wenn die Reihenfolge ebenfalls überprüft werden soll oder False wenn nur Anzahl, Typ und Inhalt geprüft werden soll.</param>
 		public static bool EqualsByItems(this IList list1, IList list2, bool checkOrder = false)
 		{
-			// Null and empty lists are handled before GetGenericArguments, which would throw on a
-			// non-generic IList such as ArrayList.
+			// Null lists are handled first. An array gives its element type, a generic list its type
+			// argument, and a non-generic IList such as ArrayList neither (null on both sides).
 			bool found = false;
 			if (list1 == null && list2 == null)
 				return true;
@@ -331,8 +331,8 @@ namespace System
 			if (list1.Count != list2.Count)
 				return false;
 			// Typen müssen gleich sein
-			Type inGenericArgument1 = list1.GetType().GetGenericArguments()[0];
-			Type inGenericArgument2 = list2.GetType().GetGenericArguments()[0];
+			Type inGenericArgument1 = list1.GetType().GetElementType() ?? list1.GetType().GetGenericArguments().FirstOrDefault();
+			Type inGenericArgument2 = list2.GetType().GetElementType() ?? list2.GetType().GetGenericArguments().FirstOrDefault();
 			// A List<object> and a List<string> with the same items are still unequal because the
 			// generic arguments differ.
 			if (inGenericArgument1 != inGenericArgument2)

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using VALVIVEL.PrireVan.Util;
@@ -26,6 +27,13 @@ namespace VALVIVEL.PrireVan.Tests
             ValvivelSettings.FileName = file;
             Assert.True(ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_SHOW_TOOL_TIPS));
             Assert.Equal(300000u, ValvivelSettings.LoadValue<uint>(ValvivelSettings.SETTING_OPTIONS_AUTO_SAVE_INTERVAL_MS));
+        }
+
+        [Fact]
+        public void ArraysCompareByItems()
+        {
+            Assert.True(new[] { 1, 2 }.EqualsByItems(new[] { 1, 2 }, true));
+            Assert.False(new[] { 1, 2 }.EqualsByItems(new[] { 1, 3 }, true));
         }
     }
 }
