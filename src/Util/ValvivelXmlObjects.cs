@@ -166,10 +166,10 @@ namespace VALVIVEL.PrireVan.Util
             if (values.IsNullOrEmpty() || itemDelimiter.IsNullOrEmpty() || keyValueDelimiter.IsNullOrEmpty())
                 return;
 
-            splitItems = values.Split(itemDelimiter.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            splitItems = values.Split(new string[] { itemDelimiter }, StringSplitOptions.RemoveEmptyEntries);
             for (var i = 0; i < splitItems.Length; i++)
             {
-                splitKeyValues = splitItems[i].Split(keyValueDelimiter.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                splitKeyValues = splitItems[i].Split(new string[] { keyValueDelimiter }, 2, StringSplitOptions.RemoveEmptyEntries);
                 Add((TKey)Convert.ChangeType(splitKeyValues[0], typeof(TKey)), ValvivelXmlObjects.LoadObjectFromString<TValue>(splitKeyValues[1]));
             }
         }

@@ -30,10 +30,16 @@ namespace VALVIVEL.PrireVan.Tests
         }
 
         [Fact]
-        public void ArraysCompareByItems()
+        public void ArraysCompareByItemsAndADictionaryTextKeepsItsValues()
         {
             Assert.True(new[] { 1, 2 }.EqualsByItems(new[] { 1, 2 }, true));
             Assert.False(new[] { 1, 2 }.EqualsByItems(new[] { 1, 3 }, true));
+
+            // The values are XML, which holds the "=" of the key/value delimiter; "1|2" holds a character of "||".
+            var dictionary = new ValvivelXmlDictionary<string, string> { { "a", "1|2" }, { "b", "3" } };
+            var copy = new ValvivelXmlDictionary<string, string>();
+            copy.FromString(dictionary.ToString("||", "="), "||", "=");
+            Assert.Equal(dictionary, copy);
         }
     }
 }
