@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using VALVIVEL.PrireVan.Gui.Forms;
 using VALVIVEL.PrireVan.Logic;
@@ -27,6 +28,8 @@ namespace VALVIVEL.PrireVan.Tests
             Assert.Contains("System drive total:", report);
             Assert.Contains("VALVIVEL.PrireVan.Logic.ValvivelProfile.LoadFromFile", report.Substring(report.IndexOf("Call stack:")));
             Assert.Contains("<PinID>5</PinID>", report);
+            // Rethrown as await does, the trace holds an "--- End of stack trace ..." line between its parts.
+            Assert.Contains("ValvivelProfile.LoadFromFile", ValvivelErrorHandler.GatherSystemInformation(Record.Exception(() => ExceptionDispatchInfo.Capture(exception).Throw())));
         }
 
         [Fact]

@@ -239,9 +239,9 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
                 stackLines = exception.StackTrace.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < stackLines.Length; i++)
                 {
-                    // Separator lines between rethrow segments and remoting sections, and Mono's
-                    // "(wrapper ...)" lines, are not method calls and would not parse as such.
-                    if (!stackLines[i].Contains("Exception rethrown at") && !stackLines[i].Contains("Server stack trace") && !stackLines[i].Contains("(wrapper"))
+                    // Separator lines between rethrow segments, awaited calls and remoting sections,
+                    // and Mono's "(wrapper ...)" lines, are not method calls and would not parse as such.
+                    if (!stackLines[i].Contains("Exception rethrown at") && !stackLines[i].Contains("End of stack trace from previous location") && !stackLines[i].Contains("Server stack trace") && !stackLines[i].Contains("(wrapper"))
                     {
                         nextCall = new ValvivelCall(stackLines[i]);
                         if (!nextCall.IsDotNetCall)
