@@ -42,11 +42,14 @@ namespace VALVIVEL.PrireVan.Tests
             {
                 form.Show();
                 var button = form.Controls.Find("btnResetToDefaults", true)[0];
+                var interval = (NumericUpDown)form.Controls.Find("numAutoSaveInterval", true)[0];
+                interval.Value = 119.5m;
                 try
                 {
                     ValvivelMultiLanguage.SwitchLanguage("de-DE");
                     Assert.Equal("Optionen", form.Text);
                     Assert.Equal("&Alles zurücksetzen", button.Text);
+                    Assert.Equal(119.5m, interval.Value);
                     Assert.Equal("Flash: 12.345 von 32.256 Bytes (38%)", "Flash: {0:n0} of {1:n0} bytes ({2:n0}%)".Translate(12345, 32256, 38));
                     Assert.Equal("No such text 1.234", "No such text {0:n0}".Translate(1234));
                 }

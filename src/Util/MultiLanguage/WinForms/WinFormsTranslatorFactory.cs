@@ -130,11 +130,11 @@ namespace VALVIVEL.PrireVan.Util.MultiLanguage.WinForms
                 {
                     #region NumericUpDown
 
-                    // Stepping up then down (or down then up at Maximum) leaves Value unchanged
-                    // but makes the control redraw its text in the new culture. At Maximum the
-                    // order is reversed, because an up step would be clamped and the down step
-                    // would then lower the value by one Increment.
-                    if ((control as NumericUpDown).Value < (control as NumericUpDown).Maximum)
+                    // Stepping up then down (or down then up within one Increment of Maximum)
+                    // leaves Value unchanged but makes the control redraw its text in the new
+                    // culture. Near Maximum the order is reversed, because an up step would be
+                    // clamped and the down step would then lower the value.
+                    if ((control as NumericUpDown).Value + (control as NumericUpDown).Increment <= (control as NumericUpDown).Maximum)
                     {
                         (control as NumericUpDown).UpButton();
                         (control as NumericUpDown).DownButton();
