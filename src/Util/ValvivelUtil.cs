@@ -119,7 +119,7 @@ namespace VALVIVEL.PrireVan.Util
             }
             catch (Win32Exception ex)
             {
-                if (ex.ErrorCode == -2147467259) // Canceled elevation
+                if (ex.NativeErrorCode == 1223) // Canceled elevation (ERROR_CANCELLED)
                     return;
                 else
                     throw;

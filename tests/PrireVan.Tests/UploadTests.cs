@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -8,6 +9,7 @@ using VALVIVEL.PrireVan.Gui.Editors;
 using VALVIVEL.PrireVan.Logic;
 using VALVIVEL.PrireVan.Logic.Build;
 using VALVIVEL.PrireVan.Logic.GroupAction;
+using VALVIVEL.PrireVan.Util;
 using Xunit;
 
 namespace VALVIVEL.PrireVan.Tests
@@ -71,6 +73,12 @@ namespace VALVIVEL.PrireVan.Tests
 
             Assert.Equal(new[] { "CompileStarted", "CompileFinished Error", "ThreadFailed" }, _events);
             Assert.Contains(_errors, i => i.Contains("__task1Byte: 300 is not a value of unsigned char"));
+        }
+
+        [Fact]
+        public void AToolThatCannotBeStartedFailsAndIsNotTakenForACanceledElevation()
+        {
+            Assert.Throws<Win32Exception>(() => ValvivelUtil.StartProcessAndWait(Path.Combine(Application.StartupPath, "Build", "no-such-tool.exe"), "", null, 0, null, false));
         }
 
         [Fact]
