@@ -175,7 +175,7 @@ namespace VALVIVEL.PrireVan.Util
                     directory += @"\";
 
                 if (!directory.Contains(":") && !directory.StartsWith(@"\\"))
-                    directory = Application.StartupPath + directory;
+                    directory = Application.StartupPath + @"\" + directory;
                 // Replace double backslashes with single backslashes (except at beginning of UNC paths)
                 if (directory.StartsWith(@"\\"))
                     directory = @"\\" + directory.Substring(2).Replace(@"\\", @"\");

@@ -60,6 +60,9 @@ namespace VALVIVEL.PrireVan.Tests
             Assert.Equal(720000u, ValvivelSettings.LoadValue<uint>(ValvivelSettings.SETTING_OPTIONS_AUTO_SAVE_INTERVAL_MS));
             using (var form = new ValvivelOptionsForm())
                 Assert.False(((CheckBox)form.Controls.Find("chkDeletePhasesAsk", true)[0]).Checked);
+            // A template folder given by name is looked up beside the program.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Templates"));
+            Assert.True(ValvivelUtil.CheckDirectoryAccess("Templates", false, true));
         }
     }
 }
