@@ -104,9 +104,9 @@ namespace VALVIVEL.PrireVan
 					rawLanguageString = File.ReadAllText(fileName);
 					if (!rawLanguageString.IsNullOrEmpty())
 					{
-						// The file content must be exactly "de", so a trailing newline or space
-						// falls back to en-US.
-						switch (rawLanguageString)
+						// The file content is trimmed, so "de" followed by a newline or space still
+						// selects German.
+						switch (rawLanguageString.Trim())
 						{
 							case "de":
 								return "de-DE";
