@@ -85,8 +85,8 @@ namespace System
 			else
 			{
 				// gewünschte Sonderzeichen herausnehmen
-				textToCheck = textToCheck.Replace("\\r", string.Empty).Replace("\\n", string.Empty)
-					.Replace("\\r\\n", string.Empty).Replace("\\t", string.Empty);
+				textToCheck = textToCheck.Replace("\r", string.Empty).Replace("\n", string.Empty)
+					.Replace("\r\n", string.Empty).Replace("\t", string.Empty);
 				// wenn im angegebenen Text nur Zeichen aus dem Alphabet oder Betrachungszeichen vorhanden sind, ist es ein Text
 				if (!new List<char>(("abcdefghijklmnopqrstuvwxyz" + "ßäöü" + "1234567890" +
 					"?!()[]{}").ToCharArray()).Any(i => textToCheck.ToLower().Contains(i)))
