@@ -164,9 +164,9 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
             // 64-bit system shows false.
             sb.AppendLine("OS 64 bit:".PadRight(spacePlaceholdersLength, ' ') + (IntPtr.Size == 8 ? "true" : "false"));
             sb.AppendLine("OS service pack:".PadRight(spacePlaceholdersLength, ' ') + Environment.OSVersion.ServicePack);
-            // TickCount is milliseconds since system start as a signed 32-bit value, so after
-            // about 24.9 days of uptime it wraps negative and this time is off.
-            sb.AppendLine("OS startup time:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:G}", DateTime.Now - (new System.TimeSpan(0, 0, 0, 0, Environment.TickCount))));
+            // TickCount is milliseconds since system start as a 32-bit value; read as unsigned it
+            // does not turn negative after about 24.9 days, but wraps to zero after about 49.7 days.
+            sb.AppendLine("OS startup time:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:G}", DateTime.Now - System.TimeSpan.FromMilliseconds((uint)Environment.TickCount)));
             sb.AppendLine("UI culture:".PadRight(spacePlaceholdersLength, ' ') + pcInfo.InstalledUICulture);
             sb.AppendLine(".Net CLR version:".PadRight(spacePlaceholdersLength, ' ') + Environment.Version.ToString());
             sb.AppendLine(".Net frameworks:".PadRight(spacePlaceholdersLength, ' ') + GetNetFrameworkVersions());
