@@ -58,13 +58,16 @@ namespace VALVIVEL.PrireVan.Util
                 webClient.DownloadFile(Settings.Default.UrlCurrentVersion, tempFile);
 
                 retValue = new Version(File.ReadAllText(tempFile));
-
-                // Delete temporary file
-                File.Delete(tempFile);
             }
             catch
             {
                 // Ignore any errors
+            }
+            finally
+            {
+                // Delete temporary file and release the web client, also after a failed check
+                try { File.Delete(tempFile); } catch { }
+                if (webClient != null) webClient.Dispose();
             }
 
             return retValue;
