@@ -252,13 +252,14 @@ namespace VALVIVEL.PrireVan.Util
 
         public static void CreateScreenShot(string fileName, System.Drawing.Imaging.ImageFormat format)
         {
-            var printscreen = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            var graph = Graphics.FromImage(printscreen);
+            using (var printscreen = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+            using (var graph = Graphics.FromImage(printscreen))
+            {
+                graph.CopyFromScreen(Screen.PrimaryScreen.Bounds.X, Screen.PrimaryScreen.Bounds.Y,
+                                     0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
 
-            graph.CopyFromScreen(Screen.PrimaryScreen.Bounds.X, Screen.PrimaryScreen.Bounds.Y,
-                                 0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
-
-            printscreen.Save(fileName, format);
+                printscreen.Save(fileName, format);
+            }
         }
 
         public static string EncryptAes(string text)
