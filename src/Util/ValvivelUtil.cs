@@ -119,7 +119,7 @@ namespace VALVIVEL.PrireVan.Util
             }
             catch (Win32Exception ex)
             {
-                if (ex.ErrorCode == -2147467259) // Canceled elevation
+                if (ex.NativeErrorCode == 1223) // Canceled elevation (ERROR_CANCELLED)
                     return;
                 else
                     throw;
@@ -175,7 +175,7 @@ namespace VALVIVEL.PrireVan.Util
                     directory += @"\";
 
                 if (!directory.Contains(":") && !directory.StartsWith(@"\\"))
-                    directory = Application.StartupPath + directory;
+                    directory = Application.StartupPath + @"\" + directory;
                 // Replace double backslashes with single backslashes (except at beginning of UNC paths)
                 if (directory.StartsWith(@"\\"))
                     directory = @"\\" + directory.Substring(2).Replace(@"\\", @"\");
@@ -252,13 +252,14 @@ namespace VALVIVEL.PrireVan.Util
 
         public static void CreateScreenShot(string fileName, System.Drawing.Imaging.ImageFormat format)
         {
-            var printscreen = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            var graph = Graphics.FromImage(printscreen);
+            using (var printscreen = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+            using (var graph = Graphics.FromImage(printscreen))
+            {
+                graph.CopyFromScreen(Screen.PrimaryScreen.Bounds.X, Screen.PrimaryScreen.Bounds.Y,
+                                     0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
 
-            graph.CopyFromScreen(Screen.PrimaryScreen.Bounds.X, Screen.PrimaryScreen.Bounds.Y,
-                                 0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
-
-            printscreen.Save(fileName, format);
+                printscreen.Save(fileName, format);
+            }
         }
 
         public static string EncryptAes(string text)

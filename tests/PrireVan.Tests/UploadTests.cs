@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -8,6 +9,7 @@ using VALVIVEL.PrireVan.Gui.Editors;
 using VALVIVEL.PrireVan.Logic;
 using VALVIVEL.PrireVan.Logic.Build;
 using VALVIVEL.PrireVan.Logic.GroupAction;
+using VALVIVEL.PrireVan.Util;
 using Xunit;
 
 namespace VALVIVEL.PrireVan.Tests
@@ -82,6 +84,12 @@ namespace VALVIVEL.PrireVan.Tests
             profile.Pins[1].Triggers[0].Task.MinLoopsFixed = 255;
             builder.CompileSketch();
             Assert.Equal(new[] { "ThreadFailed", "Finished Error", "Finished Success" }, _events);
+        }
+
+        [Fact]
+        public void AToolThatCannotBeStartedFailsAndIsNotTakenForACanceledElevation()
+        {
+            Assert.Throws<Win32Exception>(() => ValvivelUtil.StartProcessAndWait(Path.Combine(Application.StartupPath, "Build", "no-such-tool.exe"), "", null, 0, null, false));
         }
 
         [Fact]
