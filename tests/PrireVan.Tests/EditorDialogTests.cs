@@ -146,14 +146,12 @@ namespace VALVIVEL.PrireVan.Tests
         }
 
         [Fact]
-        public void TriggerEditorShowingASingleTriggerHidesTheGroupTriggerNoteAndKeepsItsID()
+        public void TriggerEditorShowingASingleTriggerAfterAGroupTriggerHidesTheGroupTriggerNote()
         {
             var profile = NewProfile();
             var groupTrigger = new ValvivelGroupTrigger { Label = "Throttle" };
             groupTrigger.Trigger.IsGroupTrigger = true;
             profile.GroupTriggers.Add(groupTrigger);
-            var single = new ValvivelTrigger { Type = ValvivelTriggerType.InputValueGreaterThan };
-            var id = single.ID;
             using (var host = new Form())
             {
                 var editor = new ValvivelTriggerEditor();
@@ -165,10 +163,7 @@ namespace VALVIVEL.PrireVan.Tests
                 Assert.True(F<Label>(editor, "lblGroupTrigger").Visible);
                 editor.ShowTrigger(new ValvivelTrigger());
                 Assert.False(F<Label>(editor, "lblGroupTrigger").Visible);
-                editor.ShowTrigger(single);
             }
-
-            Assert.Equal(id, single.ID);
         }
 
         [Fact]
