@@ -58,8 +58,8 @@ namespace VALVIVEL.PrireVan.Logic {
       foreach (ValvivelPin pin in source.Pins)
         this.Pins.Add(new ValvivelPin(pin));
 
-      foreach (ValvivelGroupTrigger tpin in source.GroupTriggers)
-        this.GroupTriggers.Add(new ValvivelGroupTrigger(tpin));
+      foreach (ValvivelGroupTrigger groupTrigger in source.GroupTriggers)
+        this.GroupTriggers.Add(new ValvivelGroupTrigger(groupTrigger));
     }
     #endregion
 
@@ -73,8 +73,8 @@ namespace VALVIVEL.PrireVan.Logic {
     public void SaveToFile(String fileName) {
       // Every save stamps the file as profile version 3, with the matching manager version taken
       // from PROFILE_VERSIONS, no matter which version was loaded.
-      this.ValvivelProfileVersion = 3;
-      this.PrireVanVersion = ValvivelUtil.PROFILE_VERSIONS[3].ToString();
+      this.ValvivelProfileVersion = ValvivelUtil.PROFILE_VERSION;
+      this.PrireVanVersion = ValvivelUtil.PROFILE_VERSIONS[ValvivelUtil.PROFILE_VERSION].ToString();
 
       ValvivelXmlObjects.SaveObjectToFile<ValvivelProfile>(this, fileName);
       // FileName is set only after the write succeeds, so a failed save leaves the previous name
@@ -101,7 +101,7 @@ namespace VALVIVEL.PrireVan.Logic {
 
         // Files newer than version 3 are refused, and null is returned. Callers must handle null;
         // the user may be sent to the download page first.
-        if (profileVersion > 3) {
+        if (profileVersion > ValvivelUtil.PROFILE_VERSION) {
           if (MessageBox.Show(
           ValvivelMultiLanguage.Translate("The profile '{0}' was created with a newer version of PrireVan. To load it, you need to install at least version {1}. Would you like to visit our website to download the latest version?", fileName, contents.GetBetween("<PrireVanVersion>", "</PrireVanVersion>")),
           ValvivelMultiLanguage.Translate("PrireVan needs to be updated!"),
@@ -110,7 +110,7 @@ namespace VALVIVEL.PrireVan.Logic {
 
           return null;
         }
-        else if (profileVersion < 3) {
+        else if (profileVersion < ValvivelUtil.PROFILE_VERSION) {
           // Convert to new StartPhase enum
           if (contents.Contains("<StartPhase>On</StartPhase>")) {
             contents = contents.Replace("<StartPhase>On</StartPhase>", "<Options>StartPhaseOn</Options>");
@@ -155,8 +155,7 @@ namespace VALVIVEL.PrireVan.Logic {
       if (this.ValvivelVersion != profile.ValvivelVersion || this.LedShutdownTimerMs != profile.LedShutdownTimerMs || this.LedShutdownFadeMs != profile.LedShutdownFadeMs || this.TriggerResetTimerMs != profile.TriggerResetTimerMs || this.CalibrationTimerMs != profile.CalibrationTimerMs || this.CalibrationAuto != profile.CalibrationAuto || this.CalibrationAutoMinValue != profile.CalibrationAutoMinValue || this.CalibrationManualMinValue != profile.CalibrationManualMinValue || this.CalibrationManualMaxValue != profile.CalibrationManualMaxValue || this.SoftPwmFrequencyHz != profile.SoftPwmFrequencyHz || this.InputValueSensibilityMs != profile.InputValueSensibilityMs)
         return false;
 
-      // Pins are compared item by item, and the order of the list is part of the comparison.
-      // EqualsByItems is given false for its flag.
+      // Pins are compared item by item; with false for checkOrder, their order is not compared.
       if (!this.Pins.EqualsByItems<ValvivelPin>(profile.Pins, false))
           return false;
 

@@ -302,7 +302,7 @@ const unsigned long __phase4Byte [] =
                 {
                     // A cancelled compile ends without lines in _errors and is reported as
                     // Cancelled, not as Success.
-                    if (_cancel == true) _progress.Status = ValvivelBuildStatus.Cancelled;
+                    if (_cancel) _progress.Status = ValvivelBuildStatus.Cancelled;
                     else _progress.Status = ValvivelBuildStatus.Success;
                 }
             }
@@ -411,7 +411,7 @@ const unsigned long __phase4Byte [] =
                 }
                 else
                 {
-                    if (_cancel == true) _progress.Status = ValvivelBuildStatus.Cancelled;
+                    if (_cancel) _progress.Status = ValvivelBuildStatus.Cancelled;
                     else if (_progress.Status == ValvivelBuildStatus.Running) _progress.Status = ValvivelBuildStatus.Success;
                 }
             }
@@ -529,12 +529,12 @@ const unsigned long __phase4Byte [] =
             if (_profile.CalibrationAuto)
             {
                 config = config.Replace("{CalibrationAutoMinValue}", _profile.CalibrationAutoMinValue.ToString());
-                config = config.Replace("{CalibrationManualMinValue}", 0.ToString());
-                config = config.Replace("{CalibrationManualMaxValue}", 0.ToString());
+                config = config.Replace("{CalibrationManualMinValue}", "0");
+                config = config.Replace("{CalibrationManualMaxValue}", "0");
             }
             else
             {
-                config = config.Replace("{CalibrationAutoMinValue}", 0.ToString());
+                config = config.Replace("{CalibrationAutoMinValue}", "0");
                 config = config.Replace("{CalibrationManualMinValue}", _profile.CalibrationManualMinValue.ToString());
                 config = config.Replace("{CalibrationManualMaxValue}", _profile.CalibrationManualMaxValue.ToString());
             }
@@ -572,7 +572,7 @@ const unsigned long __phase4Byte [] =
         private void CreateTriggerAndTaskList()
         {
             List<ValvivelTrigger> groupTriggers = null;
-            ValvivelArduinoTrigger t = null;
+            ValvivelArduinoTrigger groupArduinoTrigger = null;
             int newTriggerPosition = -1;
             int firstTaskRow = 0;
 
@@ -585,7 +585,7 @@ const unsigned long __phase4Byte [] =
             }
 
             // Danach die übrigen (Pin-) Trigger behandeln:
-            foreach (ValvivelPin pin in _profile.Pins.Where(i => i.Enabled == true && i.Triggers.Count > 0))
+            foreach (ValvivelPin pin in _profile.Pins.Where(i => i.Enabled && i.Triggers.Count > 0))
             {
                 // Liste mit den Grouptrigger erstellen, die vom Pin verwendet werden:
                 groupTriggers = pin.Triggers.Where(i => i.IsGroupTrigger).ToList();
@@ -599,21 +599,21 @@ const unsigned long __phase4Byte [] =
                     {
                         // Lookup by ID relies on the first pass having already added every group
                         // trigger used by an enabled pin.
-                        t = _arduinoConfig.Triggers.FirstOrDefault(i => i.Trigger.ID == groupTrigger.ID);
+                        groupArduinoTrigger = _arduinoConfig.Triggers.FirstOrDefault(i => i.Trigger.ID == groupTrigger.ID);
 
                         if (trigger.Position > groupTrigger.Position)
                         {
                             // Normal- (bzw. Warte-)Trigger ist unterhalb vom GroupTrigger.
                             // Dieser Trigger wird dann immer nach diesem GroupTrigger eingefügt:
-                            if (newTriggerPosition == -1 || newTriggerPosition <= _arduinoConfig.Triggers.IndexOf(t))
-                                newTriggerPosition = _arduinoConfig.Triggers.IndexOf(t) + (trigger.Position - groupTrigger.Position);
+                            if (newTriggerPosition == -1 || newTriggerPosition <= _arduinoConfig.Triggers.IndexOf(groupArduinoTrigger))
+                                newTriggerPosition = _arduinoConfig.Triggers.IndexOf(groupArduinoTrigger) + (trigger.Position - groupTrigger.Position);
                         }
                         else
                         {
                             // Normal- (bzw. Warte-)Trigger ist oberhalb vom GroupTrigger:
                             // Dieser Trigger wird immer vor dem GroupTrigger eingefügt:
-                            if (newTriggerPosition == -1 || newTriggerPosition > _arduinoConfig.Triggers.IndexOf(t))
-                                newTriggerPosition = _arduinoConfig.Triggers.IndexOf(t);
+                            if (newTriggerPosition == -1 || newTriggerPosition > _arduinoConfig.Triggers.IndexOf(groupArduinoTrigger))
+                                newTriggerPosition = _arduinoConfig.Triggers.IndexOf(groupArduinoTrigger);
                         }
                     }
 
@@ -641,8 +641,8 @@ const unsigned long __phase4Byte [] =
         /// <param name="position">Position in der internen ArduinoTrigger-Liste, an der der (Group-)Trigger eingefügt werden soll (-1 = am Ende).</param>
         private void InsertTrigger(ValvivelTrigger trigger, string triggerLabel, int pinID, int position = -1)
         {
-            ValvivelArduinoTask at = null;
-            ValvivelArduinoTrigger t = null;
+            ValvivelArduinoTask arduinoTask = null;
+            ValvivelArduinoTrigger arduinoTrigger = null;
 
             // A position past the end is clamped, since List.Insert throws beyond Count.
             if (position > _arduinoConfig.Triggers.Count) position = _arduinoConfig.Triggers.Count;
@@ -650,11 +650,11 @@ const unsigned long __phase4Byte [] =
             if (!trigger.IsGroupTrigger)
             {
                 // Normaler Trigger:
-                at = new ValvivelArduinoTask() { Task = trigger.Task, PinID = pinID };
-                t = new ValvivelArduinoTrigger() { Label = triggerLabel, Trigger = trigger, Tasks = new List<ValvivelArduinoTask>() { at } };
+                arduinoTask = new ValvivelArduinoTask() { Task = trigger.Task, PinID = pinID };
+                arduinoTrigger = new ValvivelArduinoTrigger() { Label = triggerLabel, Trigger = trigger, Tasks = new List<ValvivelArduinoTask>() { arduinoTask } };
 
-                if (position < 0) _arduinoConfig.Triggers.Insert(_arduinoConfig.Triggers.Count, t);
-                else _arduinoConfig.Triggers.Insert(position, t);
+                if (position < 0) _arduinoConfig.Triggers.Add(arduinoTrigger);
+                else _arduinoConfig.Triggers.Insert(position, arduinoTrigger);
             }
             else
             {
@@ -662,17 +662,17 @@ const unsigned long __phase4Byte [] =
                 if (!_arduinoConfig.Triggers.Any(i => i.Trigger.ID == trigger.ID))
                 {
                     // Noch nicht vorhanden --> jetzt anlegen:
-                    t = new ValvivelArduinoTrigger() { Label = triggerLabel, Trigger = trigger, Tasks = new List<ValvivelArduinoTask>() };
+                    arduinoTrigger = new ValvivelArduinoTrigger() { Label = triggerLabel, Trigger = trigger, Tasks = new List<ValvivelArduinoTask>() };
 
                     foreach (ValvivelPin pin in _arduinoConfig.Profile.Pins.Where(i => i.Enabled))
                     {
                         // Bei allen Pins, die diesen GroupTrigger enthalten, muss ein Task angelegt werden:
                         foreach (ValvivelTrigger pinTrigger in pin.Triggers.Where(j => j.ID == trigger.ID))
-                            t.Tasks.Add(new ValvivelArduinoTask() { Task = pinTrigger.Task, PinID = pin.PinID });
+                            arduinoTrigger.Tasks.Add(new ValvivelArduinoTask() { Task = pinTrigger.Task, PinID = pin.PinID });
                     }
 
-                    if (position < 0) _arduinoConfig.Triggers.Add(t);
-                    else _arduinoConfig.Triggers.Insert(position, t);
+                    if (position < 0) _arduinoConfig.Triggers.Add(arduinoTrigger);
+                    else _arduinoConfig.Triggers.Insert(position, arduinoTrigger);
                 }
             }
         }

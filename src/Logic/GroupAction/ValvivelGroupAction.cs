@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 
 namespace VALVIVEL.PrireVan.Logic.GroupAction
 {
@@ -35,11 +34,11 @@ namespace VALVIVEL.PrireVan.Logic.GroupAction
 
         public override bool Equals(object obj)
         {
-            ValvivelGroupAction i = obj as ValvivelGroupAction;
-            if (i == null) return false;
+            ValvivelGroupAction other = obj as ValvivelGroupAction;
+            if (other == null) return false;
             // Compares every setting including the pin list, so two actions differ if any
             // brightness, duration, flag or pin differs.
-            if (BrightnessPercent1 != i.BrightnessPercent1 || BrightnessPercent2 != i.BrightnessPercent2 || BrightnessPercent3 != i.BrightnessPercent3 || BrightnessPercent4 != i.BrightnessPercent4 || LoopDurationMs != i.LoopDurationMs || Fade != i.Fade || Bounce != i.Bounce || !Pins.EqualsByItems(i.Pins, true)) return false;
+            if (BrightnessPercent1 != other.BrightnessPercent1 || BrightnessPercent2 != other.BrightnessPercent2 || BrightnessPercent3 != other.BrightnessPercent3 || BrightnessPercent4 != other.BrightnessPercent4 || LoopDurationMs != other.LoopDurationMs || Fade != other.Fade || Bounce != other.Bounce || !Pins.EqualsByItems(other.Pins, true)) return false;
             return true;
         }
 
@@ -54,8 +53,7 @@ namespace VALVIVEL.PrireVan.Logic.GroupAction
         /// </summary>
         public void RunningLightCreateActions(ValvivelProfile profile, ValvivelGroupTrigger groupTrigger)
         {
-            var sep = groupTrigger;
-            var sepGroupAction = sep.GroupAction;
+            var groupAction = groupTrigger.GroupAction;
             ValvivelPin pin = null;
             ValvivelTrigger trigger = null;
 
@@ -63,55 +61,54 @@ namespace VALVIVEL.PrireVan.Logic.GroupAction
             uint taskEndDurationMs = 0;
             var pinTriggerPositions = new Dictionary<int, int>();
 
-            sepGroupAction = sep.GroupAction;
             // Throws DivideByZeroException when the group has no pins.
-            pinDurationMs = (uint)(sepGroupAction.LoopDurationMs / sepGroupAction.Pins.Count);
+            pinDurationMs = (uint)(groupAction.LoopDurationMs / groupAction.Pins.Count);
 
             foreach (var i in profile.Pins)
             {
                 // Removes earlier copies of this trigger from every pin first and remembers their
                 // positions, so re-applying the group action replaces the old tasks instead of
                 // adding duplicates.
-                if (i.Triggers.Any(j => j.ID == sep.Trigger.ID))
+                if (i.Triggers.Any(j => j.ID == groupTrigger.Trigger.ID))
                 {
-                    pinTriggerPositions.Add(i.PinID, i.Triggers.First(j => j.ID == sep.Trigger.ID).Position);
-                    i.Triggers.RemoveAll(j => j.ID == sep.Trigger.ID);
+                    pinTriggerPositions.Add(i.PinID, i.Triggers.First(j => j.ID == groupTrigger.Trigger.ID).Position);
+                    i.Triggers.RemoveAll(j => j.ID == groupTrigger.Trigger.ID);
                     // A pin left with no triggers is disabled; pins in the group are enabled again
                     // below.
                     if (i.Triggers.Count == 0) i.Enabled = false;
                 }
             }
 
-            for (int j = 0; j < sepGroupAction.Pins.Count; j++)
+            for (int j = 0; j < groupAction.Pins.Count; j++)
             {
                 // Throws if a group pin ID is not in the profile.
-                pin = profile.Pins.First(i => i.PinID == sepGroupAction.Pins[j]);
+                pin = profile.Pins.First(i => i.PinID == groupAction.Pins[j]);
                 if (!pin.Enabled) pin.Enabled = true;
-                trigger = new ValvivelTrigger(sep.Trigger);
+                trigger = new ValvivelTrigger(groupTrigger.Trigger);
                 trigger.Task = new ValvivelTask();
                 trigger.Task.Label = string.Format("{0} {1}", Util.MultiLanguage.ValvivelMultiLanguage.Translate("LED"), j + 1);
                 // Only the value from the last pin is kept and used as the target length for all
                 // pins below.
-                if (!sepGroupAction.Bounce) taskEndDurationMs = RunningLightCreatePhases(pin, j, trigger.Task);
+                if (!groupAction.Bounce) taskEndDurationMs = RunningLightCreatePhases(pin, j, trigger.Task);
                 else taskEndDurationMs = RunningLightCreateBouncingPhases(pin, j, trigger.Task);
 
-                trigger.Task.MinDurationTimeOption = sep.Trigger.Task.MinDurationTimeOption;
-                trigger.Task.MinDurationFixedMs = sep.Trigger.Task.MinDurationFixedMs;
-                trigger.Task.MinDurationRandomMs1 = sep.Trigger.Task.MinDurationRandomMs1;
-                trigger.Task.MinDurationRandomMs2 = sep.Trigger.Task.MinDurationRandomMs2;
-                trigger.Task.MaxDurationTimeOption = sep.Trigger.Task.MaxDurationTimeOption;
-                trigger.Task.MaxDurationFixedMs = sep.Trigger.Task.MaxDurationFixedMs;
-                trigger.Task.MaxDurationRandomMs1 = sep.Trigger.Task.MaxDurationRandomMs1;
-                trigger.Task.MaxDurationRandomMs2 = sep.Trigger.Task.MaxDurationRandomMs2;
+                trigger.Task.MinDurationTimeOption = groupTrigger.Trigger.Task.MinDurationTimeOption;
+                trigger.Task.MinDurationFixedMs = groupTrigger.Trigger.Task.MinDurationFixedMs;
+                trigger.Task.MinDurationRandomMs1 = groupTrigger.Trigger.Task.MinDurationRandomMs1;
+                trigger.Task.MinDurationRandomMs2 = groupTrigger.Trigger.Task.MinDurationRandomMs2;
+                trigger.Task.MaxDurationTimeOption = groupTrigger.Trigger.Task.MaxDurationTimeOption;
+                trigger.Task.MaxDurationFixedMs = groupTrigger.Trigger.Task.MaxDurationFixedMs;
+                trigger.Task.MaxDurationRandomMs1 = groupTrigger.Trigger.Task.MaxDurationRandomMs1;
+                trigger.Task.MaxDurationRandomMs2 = groupTrigger.Trigger.Task.MaxDurationRandomMs2;
 
-                trigger.Task.MinLoopsNumberOption = sep.Trigger.Task.MinLoopsNumberOption;
-                trigger.Task.MinLoopsFixed = sep.Trigger.Task.MinLoopsFixed;
-                trigger.Task.MinLoopsRandom1 = sep.Trigger.Task.MinLoopsRandom1;
-                trigger.Task.MinLoopsRandom2 = sep.Trigger.Task.MinLoopsRandom2;
-                trigger.Task.MaxLoopsNumberOption = sep.Trigger.Task.MaxLoopsNumberOption;
-                trigger.Task.MaxLoopsFixed = sep.Trigger.Task.MaxLoopsFixed;
-                trigger.Task.MaxLoopsRandom1 = sep.Trigger.Task.MaxLoopsRandom1;
-                trigger.Task.MaxLoopsRandom2 = sep.Trigger.Task.MaxLoopsRandom2;
+                trigger.Task.MinLoopsNumberOption = groupTrigger.Trigger.Task.MinLoopsNumberOption;
+                trigger.Task.MinLoopsFixed = groupTrigger.Trigger.Task.MinLoopsFixed;
+                trigger.Task.MinLoopsRandom1 = groupTrigger.Trigger.Task.MinLoopsRandom1;
+                trigger.Task.MinLoopsRandom2 = groupTrigger.Trigger.Task.MinLoopsRandom2;
+                trigger.Task.MaxLoopsNumberOption = groupTrigger.Trigger.Task.MaxLoopsNumberOption;
+                trigger.Task.MaxLoopsFixed = groupTrigger.Trigger.Task.MaxLoopsFixed;
+                trigger.Task.MaxLoopsRandom1 = groupTrigger.Trigger.Task.MaxLoopsRandom1;
+                trigger.Task.MaxLoopsRandom2 = groupTrigger.Trigger.Task.MaxLoopsRandom2;
 
                 // Puts the new trigger back at the position the removed one had, keeping the pin's
                 // trigger order.
@@ -121,10 +118,10 @@ namespace VALVIVEL.PrireVan.Logic.GroupAction
 
             // Second pass: integer division can leave tasks of different lengths, so each task's
             // last phase is extended up to the length from the last pin.
-            for (int j = 0; j < sepGroupAction.Pins.Count; j++)
+            for (int j = 0; j < groupAction.Pins.Count; j++)
             {
-                pin = profile.Pins.First(i => i.PinID == sepGroupAction.Pins[j]);
-                trigger = pin.Triggers.First(i => i.ID == sep.Trigger.ID);
+                pin = profile.Pins.First(i => i.PinID == groupAction.Pins[j]);
+                trigger = pin.Triggers.First(i => i.ID == groupTrigger.Trigger.ID);
                 if (trigger.Task.LedPhases.Sum(i => i.DurationFixedMs) < taskEndDurationMs) trigger.Task.LedPhases[trigger.Task.LedPhases.Count - 1].DurationFixedMs += taskEndDurationMs - (uint)trigger.Task.LedPhases.Sum(i => i.DurationFixedMs);
             }
         }

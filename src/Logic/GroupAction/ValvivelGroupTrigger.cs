@@ -29,9 +29,9 @@ namespace VALVIVEL.PrireVan.Logic.GroupAction
 
         public override bool Equals(object obj)
         {
-            ValvivelGroupTrigger i = obj as ValvivelGroupTrigger;
-            if (i == null) return false;
-            if (Label != i.Label || Type != i.Type || Position != i.Position || !Trigger.Equals(i.Trigger) || !GroupAction.Equals(i.GroupAction)) return false;
+            ValvivelGroupTrigger other = obj as ValvivelGroupTrigger;
+            if (other == null) return false;
+            if (Label != other.Label || Type != other.Type || Position != other.Position || !Trigger.Equals(other.Trigger) || !GroupAction.Equals(other.GroupAction)) return false;
             return true;
         }
 
