@@ -1,6 +1,5 @@
 using System;
 using VALVIVEL.PrireVan.Util;
-using VALVIVEL.PrireVan.Logic;
 using VALVIVEL.PrireVan.Util.MultiLanguage;
 
 namespace VALVIVEL.PrireVan.Logic {
@@ -105,7 +104,7 @@ namespace VALVIVEL.PrireVan.Logic {
       switch (this.Type) {
         case ValvivelLedPhaseType.SetLed:
           // Some fancy string for percents
-          brightness1 = (int)(this.BrightnessPercentOption1) == 0
+          brightness1 = this.BrightnessPercentOption1 == Gui.Editors.ValvivelPercentOption.FixedValue
             ? String.Format("{0}%", this.BrightnessPercentFixed1)
             : String.Format("{0}-{1}%", this.BrightnessPercentRandom1, this.BrightnessPercentRandom2);
 
@@ -119,13 +118,13 @@ namespace VALVIVEL.PrireVan.Logic {
           );
         case ValvivelLedPhaseType.FadeLed:
           // Some fancy string for percents
-          brightness1 = (int)(this.BrightnessPercentOption1) == 0
+          brightness1 = this.BrightnessPercentOption1 == Gui.Editors.ValvivelPercentOption.FixedValue
             ? ValvivelMultiLanguage.Translate("from {0}%", this.BrightnessPercentFixed1)
             : ValvivelMultiLanguage.Translate("from {0}-{1}%", this.BrightnessPercentRandom1, this.BrightnessPercentRandom2);
 
           // The fade target uses the second option together with Fixed2 and Random3/Random4, not
           // the values used for the start.
-          brightness2 = (int)(this.BrightnessPercentOption2) == 0
+          brightness2 = this.BrightnessPercentOption2 == Gui.Editors.ValvivelPercentOption.FixedValue
             ? ValvivelMultiLanguage.Translate("to {0}%", this.BrightnessPercentFixed2)
             : ValvivelMultiLanguage.Translate("to {0}-{1}%", this.BrightnessPercentRandom3, this.BrightnessPercentRandom4);
 

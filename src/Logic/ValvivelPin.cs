@@ -47,8 +47,8 @@ namespace VALVIVEL.PrireVan.Logic {
       if (this.PinID != pin.PinID || this.Enabled != pin.Enabled || this.Label != pin.Label || (this.ColorHex != pin.ColorHex))
         return false;
 
-      // The trigger lists are compared item by item through EqualsByItems, with false passed as
-      // its flag.
+      // The trigger lists are compared item by item; with false for checkOrder, their order is
+      // not compared.
       if (!this.Triggers.EqualsByItems<ValvivelTrigger>(pin.Triggers, false))
         return false;
 

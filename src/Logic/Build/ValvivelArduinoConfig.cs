@@ -5,7 +5,7 @@ namespace VALVIVEL.PrireVan.Logic.Build
 {
     /// <summary>
     /// Intermediate model built from a profile before code generation: flat lists of triggers and
-    /// tasks and an index from each pin to its first trigger.
+    /// tasks and each pin's row in the pin table.
     /// </summary>
     public class ValvivelArduinoConfig
     {
@@ -23,8 +23,8 @@ namespace VALVIVEL.PrireVan.Logic.Build
         public ValvivelProfile Profile { get; set; }
 
         /// <summary>
-        /// Index: Pin ID
-        /// Value: Index of first trigger in Triggers collection
+        /// Key: Pin ID
+        /// Value: Row of the pin in the pin table
         /// </summary>
         public Dictionary<int, int> Pins { get; set; }
 

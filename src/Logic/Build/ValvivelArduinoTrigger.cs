@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 
 namespace VALVIVEL.PrireVan.Logic.Build
 {
@@ -45,7 +44,7 @@ namespace VALVIVEL.PrireVan.Logic.Build
         public List<ValvivelArduinoTask> Tasks { get; set; }
 
         /// <summary>
-        /// Index of first C++ source code line of this trigger.
+        /// Row of the first task of this trigger in the task table.
         /// </summary>
         public int FirstTaskRow { get; set; }
 
