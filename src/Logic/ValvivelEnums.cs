@@ -1,6 +1,4 @@
 using System;
-using VALVIVEL.PrireVan.Util;
-using VALVIVEL.PrireVan.Logic.GroupAction;
 
 namespace VALVIVEL.PrireVan.Logic
 {

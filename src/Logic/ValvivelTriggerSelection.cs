@@ -50,19 +50,19 @@ namespace VALVIVEL.PrireVan.Logic
                             s = ValvivelMultiLanguage.Translate("Always active");
                             break;
                         case ValvivelTriggerType.InputValueGreaterThan:
-                            s = (ValvivelMultiLanguage.Translate("Active if hand controller value is greater than x%"));
+                            s = ValvivelMultiLanguage.Translate("Active if hand controller value is greater than x%");
                             break;
                         case ValvivelTriggerType.InputValueLessThan:
-                            s = (ValvivelMultiLanguage.Translate("Active if hand controller value is less than x%"));
+                            s = ValvivelMultiLanguage.Translate("Active if hand controller value is less than x%");
                             break;
                         case ValvivelTriggerType.Random:
-                            s = (ValvivelMultiLanguage.Translate("Random activation"));
+                            s = ValvivelMultiLanguage.Translate("Random activation");
                             break;
                         case ValvivelTriggerType.RandomAndInputValueGreaterThan:
-                            s = (ValvivelMultiLanguage.Translate("Random activation if hand controller value is greater than x%"));
+                            s = ValvivelMultiLanguage.Translate("Random activation if hand controller value is greater than x%");
                             break;
                         case ValvivelTriggerType.RandomAndInputValueLessThan:
-                            s = (ValvivelMultiLanguage.Translate("Random activation if hand controller value is less than x%"));
+                            s = ValvivelMultiLanguage.Translate("Random activation if hand controller value is less than x%");
                             break;
                         default:
                             throw new NotImplementedException();
