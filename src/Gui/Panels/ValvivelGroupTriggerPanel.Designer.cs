@@ -121,10 +121,10 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
       this.lvwGroupTriggers.TabIndex = 2;
       this.lvwGroupTriggers.UseCompatibleStateImageBehavior = false;
       this.lvwGroupTriggers.View = System.Windows.Forms.View.Details;
-      this.lvwGroupTriggers.SelectedIndexChanged += new System.EventHandler(this.lvwGroupTrigger_SelectedIndexChanged);
-      this.lvwGroupTriggers.DoubleClick += new System.EventHandler(this.lvwPhases_DoubleClick);
-      this.lvwGroupTriggers.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvwPhases_KeyDown);
-      this.lvwGroupTriggers.SizeChanged += new System.EventHandler(this.lvwPhases_SizeChanged);
+      this.lvwGroupTriggers.SelectedIndexChanged += new System.EventHandler(this.lvwGroupTriggers_SelectedIndexChanged);
+      this.lvwGroupTriggers.DoubleClick += new System.EventHandler(this.lvwGroupTriggers_DoubleClick);
+      this.lvwGroupTriggers.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvwGroupTriggers_KeyDown);
+      this.lvwGroupTriggers.SizeChanged += new System.EventHandler(this.lvwGroupTriggers_SizeChanged);
       // 
       // btnCopyGroupTrigger
       // 

@@ -74,12 +74,12 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
     private void UpdateGroupTriggerList() {
       ListViewItem lvwitem = null;
-      int buff = 0;
+      int selectedIndex = 0;
       var interactions = string.Empty;
 
       // remember selected item (so selected item can be restored when list is rebuilded)
       if (this.lvwGroupTriggers.SelectedItems.Count > 0)
-        buff = this.lvwGroupTriggers.SelectedItems[0].Index;
+        selectedIndex = this.lvwGroupTriggers.SelectedItems[0].Index;
 
       // update positions
       for (int i = 0; i < this._profile.GroupTriggers.Count; i++)
@@ -105,7 +105,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
       }
       // Selection is restored by the old index rather than by object, clamped by SelectItem; after
       // a delete the item that slid into that slot, or the new last item, becomes selected.
-      this.SelectItem(buff);
+      this.SelectItem(selectedIndex);
       this.lvwGroupTriggers.EndUpdate();
 
       // update selected group trigger
@@ -141,7 +141,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
     private void EditSelectedGroupTrigger() {
       ValvivelGroupTriggerEditorForm frm = null;
-      ValvivelGroupTrigger buff = null;
+      ValvivelGroupTrigger editedGroupTrigger = null;
       int index = 0;
 
       if (this._selectedGroupTrigger == null)
@@ -149,17 +149,17 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
       frm = new ValvivelGroupTriggerEditorForm();
       frm.Init(this._profile);
-      buff = frm.ShowGroupTrigger(this._selectedGroupTrigger);
+      editedGroupTrigger = frm.ShowGroupTrigger(this._selectedGroupTrigger);
       frm.Dispose();
 
-      if (buff != null) {
+      if (editedGroupTrigger != null) {
         index = this._profile.GroupTriggers.IndexOf(this._selectedGroupTrigger);
         // The edited result is a separate object returned by the editor and takes the original's
         // slot, so its priority position stays the same.
         this._profile.GroupTriggers.RemoveAt(index);
-        this._profile.GroupTriggers.Insert(index, buff);
+        this._profile.GroupTriggers.Insert(index, editedGroupTrigger);
         this.UpdateGroupTriggerList();
-        this.GroupTriggerChanged.Raise(buff);
+        this.GroupTriggerChanged.Raise(editedGroupTrigger);
         // Selecting again after UpdateGroupTriggerList, because the rebuild restores the old
         // selected index before the edited object is known to the handlers of GroupTriggerChanged.
         this.SelectItem(index);
@@ -266,27 +266,27 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
     private void btnAddGroupTrigger_Click(object sender, EventArgs e) {
       ValvivelGroupTriggerEditorForm frm = null;
-      ValvivelGroupTrigger buff = null;
+      ValvivelGroupTrigger newGroupTrigger = null;
 
       frm = new ValvivelGroupTriggerEditorForm();
       frm.Init(this._profile);
 
-      buff = new ValvivelGroupTrigger();
+      newGroupTrigger = new ValvivelGroupTrigger();
       // Marks the fresh trigger as a group trigger before the editor sees it; if the editor is
       // cancelled it returns null and nothing is added.
-      buff.Trigger.IsGroupTrigger = true;
+      newGroupTrigger.Trigger.IsGroupTrigger = true;
 
-      buff = frm.ShowGroupTrigger(buff);
+      newGroupTrigger = frm.ShowGroupTrigger(newGroupTrigger);
       frm.Dispose();
 
-      if (buff != null) {
+      if (newGroupTrigger != null) {
         // Position is set to the end index before adding so that SelectItem below can use it;
         // UpdateGroupTriggerList renumbers all positions anyway.
-        buff.Position = this._profile.GroupTriggers.Count;
-        this._profile.GroupTriggers.Add(buff);
+        newGroupTrigger.Position = this._profile.GroupTriggers.Count;
+        this._profile.GroupTriggers.Add(newGroupTrigger);
         this.UpdateGroupTriggerList();
-        this.SelectItem(buff.Position);
-        this.GroupTriggerChanged.Raise(buff);
+        this.SelectItem(newGroupTrigger.Position);
+        this.GroupTriggerChanged.Raise(newGroupTrigger);
       }
     }
 
@@ -400,16 +400,16 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
 
     // LIST VIEW
-    #region lvwPhases_DoubleClick
+    #region lvwGroupTriggers_DoubleClick
 
-    private void lvwPhases_DoubleClick(object sender, EventArgs e) {
+    private void lvwGroupTriggers_DoubleClick(object sender, EventArgs e) {
       EditSelectedGroupTrigger();
     }
 
     #endregion
-    #region lvwGroupTrigger_SelectedIndexChanged
+    #region lvwGroupTriggers_SelectedIndexChanged
 
-    private void lvwGroupTrigger_SelectedIndexChanged(object sender, EventArgs e) {
+    private void lvwGroupTriggers_SelectedIndexChanged(object sender, EventArgs e) {
       if (this.lvwGroupTriggers.SelectedItems.Count > 0)
         this._selectedGroupTrigger = this.lvwGroupTriggers.SelectedItems[0].Tag as ValvivelGroupTrigger;
       else
@@ -417,9 +417,9 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
     }
 
     #endregion
-    #region lvwPhases_SizeChanged
+    #region lvwGroupTriggers_SizeChanged
 
-    private void lvwPhases_SizeChanged(object sender, EventArgs e) {
+    private void lvwGroupTriggers_SizeChanged(object sender, EventArgs e) {
       if (this._eventsLocked)
         return;
 
@@ -428,9 +428,9 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
     }
 
     #endregion
-    #region lvwPhases_KeyDown
+    #region lvwGroupTriggers_KeyDown
 
-    private void lvwPhases_KeyDown(object sender, KeyEventArgs e) {
+    private void lvwGroupTriggers_KeyDown(object sender, KeyEventArgs e) {
       if (e.KeyCode == Keys.Delete)
         RemoveSelectedGroupTrigger();
     }
