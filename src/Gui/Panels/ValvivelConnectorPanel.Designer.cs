@@ -1,4 +1,3 @@
-#pragma warning disable CS8618, CS0219, CS8625
 namespace VALVIVEL.PrireVan.Gui.Panels
 {
     partial class ValvivelConnectorPanel

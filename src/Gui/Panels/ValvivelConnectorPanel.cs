@@ -1,4 +1,3 @@
-#pragma warning disable CS8618, CS0219, CS8625
 namespace VALVIVEL.PrireVan.Gui.Panels
 {
     using System;
@@ -27,7 +26,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         /// <summary>
         /// List of pin panels. Index system is the same as _pinIDs list.
         /// </summary>
-        private List<ValvivelPinPanel> _pins;
+        private List<ValvivelPinPanel> _pinPanels;
 
         /// <summary>
         /// Fires once a pin has changed its state.
@@ -57,36 +56,36 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         {
             _pinIDs = pinIDs;
 
-            _pins = new List<ValvivelPinPanel>();
+            _pinPanels = new List<ValvivelPinPanel>();
             for (int i = 0; i < _pinIDs.Count; i++)
             {
-                _pins.Add(new ValvivelPinPanel());
-                _pins[i].Init(_pinIDs[i]);
+                _pinPanels.Add(new ValvivelPinPanel());
+                _pinPanels[i].Init(_pinIDs[i]);
 
-                _pins[i].Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                _pinPanels[i].Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
                 // Rows start at the panel's width, and the anchor keeps them stretched when the
                 // panel resizes.
-                _pins[i].Width = Width;
-                _pins[i].Top = 30 * i;
-                _pins[i].Left = 0;
+                _pinPanels[i].Width = Width;
+                _pinPanels[i].Top = 30 * i;
+                _pinPanels[i].Left = 0;
 
                 // Any row change, colour change or expand/collapse re-stacks all rows and raises
                 // ProfileChanged.
-                _pins[i].PinChanged += (sender, e) => UpdatePinGroups();
-                _pins[i].PinColorChanged += (sender, e) => UpdatePinGroups();
-                _pins[i].ExpandStateChanged += (sender, e) => UpdatePinGroups();
+                _pinPanels[i].PinChanged += (sender, e) => UpdatePinGroups();
+                _pinPanels[i].PinColorChanged += (sender, e) => UpdatePinGroups();
+                _pinPanels[i].ExpandStateChanged += (sender, e) => UpdatePinGroups();
                 // The sender passed on is the pin panel, not this connector panel.
-                _pins[i].TriggerCopied += (sender, e) => TriggerCopied.Raise(sender);
-                _pins[i].AllTriggersCopied += (sender, e) => AllTriggersCopied.Raise(sender);
+                _pinPanels[i].TriggerCopied += (sender, e) => TriggerCopied.Raise(sender);
+                _pinPanels[i].AllTriggersCopied += (sender, e) => AllTriggersCopied.Raise(sender);
 
-                Controls.Add(_pins[i]);
+                Controls.Add(_pinPanels[i]);
             }
 
             // Init needs at least one pin ID, since the last row is read at index Count - 1. Rows
             // start at a fixed 30 px pitch until UpdatePinGroups re-stacks them by their real
             // heights.
-            Height = _pins[_pinIDs.Count - 1].Top + _pins[_pinIDs.Count - 1].Height + 2;
+            Height = _pinPanels[_pinIDs.Count - 1].Top + _pinPanels[_pinIDs.Count - 1].Height + 2;
         }
 
         /// <summary>
@@ -95,9 +94,9 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         /// <param name="trigger">Trigger to copy.</param>
         public void NotifyTriggerCopied(ValvivelTrigger trigger)
         {
-            // Loops count _pinIDs, which Init keeps the same length as _pins.
+            // Loops count _pinIDs, which Init keeps the same length as _pinPanels.
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].NotifyTriggerCopied(trigger);
+                _pinPanels[i].NotifyTriggerCopied(trigger);
         }
 
         /// <summary>
@@ -107,7 +106,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         public void NotifyAllTriggersCopied(ValvivelPin pin)
         {
             // A pin from another connector matches no row and is ignored.
-            var pinPanel = _pins.FirstOrDefault(i => i.PinID == pin.PinID);
+            var pinPanel = _pinPanels.FirstOrDefault(i => i.PinID == pin.PinID);
             if (pinPanel != null)
                 pinPanel.NotifyAllTriggersCopied();
         }
@@ -119,7 +118,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         public void NotifyGroupTriggerChanged(ValvivelGroupTrigger groupTrigger)
         {
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].NotifyGroupTriggerChanged(groupTrigger);
+                _pinPanels[i].NotifyGroupTriggerChanged(groupTrigger);
         }
 
         /// <summary>
@@ -129,7 +128,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         public void NotifyGroupTriggerDeleted(ValvivelGroupTrigger groupTrigger)
         {
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].NotifyGroupTriggerDeleted(groupTrigger);
+                _pinPanels[i].NotifyGroupTriggerDeleted(groupTrigger);
         }
 
         /// <summary>
@@ -138,7 +137,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         public void NotifyGroupTriggersSorted()
         {
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].NotifyGroupTriggersSorted();
+                _pinPanels[i].NotifyGroupTriggersSorted();
         }
 
         /// <summary>
@@ -150,9 +149,9 @@ namespace VALVIVEL.PrireVan.Gui.Panels
             _profile = profile;
 
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].ShowPin(_profile, _profile.Pins.First(j => j.PinID == _pinIDs[i]));
+                _pinPanels[i].ShowPin(_profile, _profile.Pins.First(j => j.PinID == _pinIDs[i]));
 
-            Height = _pins[_pinIDs.Count - 1].Top + _pins[_pinIDs.Count - 1].Height + 2;
+            Height = _pinPanels[_pinIDs.Count - 1].Top + _pinPanels[_pinIDs.Count - 1].Height + 2;
         }
 
         /// <summary>
@@ -161,7 +160,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         public void CollapseAllPins()
         {
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].Collapse();
+                _pinPanels[i].Collapse();
         }
 
         /// <summary>
@@ -170,7 +169,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         public void ExpandAllPins()
         {
             for (int i = 0; i < _pinIDs.Count; i++)
-                _pins[i].Expand();
+                _pinPanels[i].Expand();
         }
 
         /// <summary>
@@ -184,20 +183,20 @@ namespace VALVIVEL.PrireVan.Gui.Panels
                 // Each row sits 2 px below the previous one. With heights 30 and 40, the tops are
                 // 0 and 32, and the panel height is 32 + 40 + 2 = 74.
                 if (i == 0)
-                    _pins[i].Top = 0;
+                    _pinPanels[i].Top = 0;
                 else
-                    _pins[i].Top = _pins[i - 1].Top + _pins[i - 1].Height + 2;
+                    _pinPanels[i].Top = _pinPanels[i - 1].Top + _pinPanels[i - 1].Height + 2;
             }
 
-            Height = _pins[_pinIDs.Count - 1].Top + _pins[_pinIDs.Count - 1].Height + 2;
+            Height = _pinPanels[_pinIDs.Count - 1].Top + _pinPanels[_pinIDs.Count - 1].Height + 2;
 
             ProfileChanged.Raise(this);
         }
 
         public void ApplyChannelColors(List<Color> colors)
         {
-            foreach (var i in _pins)
-                i.PinColor = colors[(i.PinID - 1) % 7];
+            foreach (var pinPanel in _pinPanels)
+                pinPanel.PinColor = colors[(pinPanel.PinID - 1) % 7];
         }
 
         /// <summary>
