@@ -82,7 +82,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
     {
       lvwPhases.DoubleBuffering(true);
 
-      // The single column is 22 px narrower than the list, likely leaving room for the vertical
+      // The single column is 22 px narrower than the list, leaving room for the vertical
       // scroll bar; SizeChanged keeps this gap.
       lvwPhases.Columns.Add("Phase", lvwPhases.Width - 22);
     }
@@ -249,7 +249,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
     /// <summary>
     /// Edits the selected phase.
     /// </summary>
-    private void EditSelectedTrigger()
+    private void EditSelectedPhase()
     {
       if (_selectedPhase == null) return;
 
@@ -281,7 +281,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
 
       // The confirmation prompt appears only when the option is on; answering No leaves the list
       // unchanged.
-      if (ValvivelSettings.LoadValue<bool>("OptionsDeletePhasesAsk"))
+      if (ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_DELETE_PHASES_ASK))
         if (MessageBox.Show(string.Format("{0}{1}{1}{2}",
                                           ValvivelMultiLanguage.Translate("Deleted phases can't be restored. Are you sure you want to delete the selected phase?"),
                                           Environment.NewLine,
@@ -383,12 +383,12 @@ namespace VALVIVEL.PrireVan.Gui.Panels
 
     private void btnEditPhase_Click(object sender, EventArgs e)
     {
-      EditSelectedTrigger();
+      EditSelectedPhase();
     }
 
     private void lvwPhases_DoubleClick(object sender, EventArgs e)
     {
-      EditSelectedTrigger();
+      EditSelectedPhase();
     }
     private void lvwPhases_SelectedIndexChanged(object sender, EventArgs e)
     {

@@ -341,7 +341,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
             if (_selectedTrigger == null) return;
             // The confirmation can be switched off in the options. When it is off, deletion
             // happens at once.
-            if (ValvivelSettings.LoadValue<bool>("OptionsDeleteActionsAsk"))
+            if (ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_DELETE_ACTIONS_ASK))
             {
                 if (MessageBox.Show(string.Format("{0}{1}{1}{2}", ValvivelMultiLanguage.Translate("Deleted actions can't be restored. Are you sure you want to delete the selected action?"), Environment.NewLine, ValvivelMultiLanguage.Translate("You can disable this question in the options window (menu 'Extras' -> 'Options').")), ValvivelMultiLanguage.Translate("Delete action?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
             }
@@ -351,8 +351,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
 
         private void RenameChannel()
         {
-            string newLabel = null;
-            newLabel = Interaction.InputBox(ValvivelMultiLanguage.Translate("Please enter a new label for '{0}':", _pin), ValvivelMultiLanguage.Translate("Edit channel label:"), _pin.ToString());
+            string newLabel = Interaction.InputBox(ValvivelMultiLanguage.Translate("Please enter a new label for '{0}':", _pin), ValvivelMultiLanguage.Translate("Edit channel label:"), _pin.ToString());
             // Interaction.InputBox returns an empty string on cancel, so empty input leaves the
             // label unchanged.
             if (!newLabel.IsNullOrEmpty())
@@ -456,7 +455,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         private void btnPaste_Click(object sender, EventArgs e)
         {
             ValvivelTrigger pastedTrigger = null;
-            int index = 2;
+            int copyNumber = 2;
             if (_copiedTrigger == null) return;
             // A group action may appear only once per channel; pasting it a second time is
             // refused.
@@ -467,7 +466,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
             }
             pastedTrigger = new ValvivelTrigger(_copiedTrigger);
             pastedTrigger.Task.Label = string.Format("{0} - {1}", _copiedTrigger.Task.Label, ValvivelMultiLanguage.Translate("Copy"));
-            while (_pin.Triggers.Any(i => (i.Task.Label == pastedTrigger.Task.Label))) pastedTrigger.Task.Label = string.Format("{0} - {1} ({2})", _copiedTrigger.Task.Label, ValvivelMultiLanguage.Translate("Copy"), index++);
+            while (_pin.Triggers.Any(i => (i.Task.Label == pastedTrigger.Task.Label))) pastedTrigger.Task.Label = string.Format("{0} - {1} ({2})", _copiedTrigger.Task.Label, ValvivelMultiLanguage.Translate("Copy"), copyNumber++);
             // With no selection the copy goes to the end; otherwise it goes right after the
             // selected action.
             if (_selectedTrigger == null) _pin.Triggers.Add(pastedTrigger);
@@ -530,19 +529,19 @@ namespace VALVIVEL.PrireVan.Gui.Panels
             mnuContextCopyAll.DropDownItems.Clear();
             // Targets are channels 1 to 14, skipping this one. Channels 1 to 7 are shown as
             // connector 1 and the rest as connector 2, with a separator after 7.
-            for (int index = 1; index < 15; index++)
+            for (int pinID = 1; pinID < 15; pinID++)
             {
-                if (index != _pin.PinID)
+                if (pinID != _pin.PinID)
                 {
-                    mnuContextCopyAll.DropDownItems.Add(string.Format("{0} - {1}", (index < 8 ? ValvivelMultiLanguage.Translate("Connector 1") : ValvivelMultiLanguage.Translate("Connector 2")), _profile.Pins.First(j => (j.PinID == index))), null, CopyAllActions);
+                    mnuContextCopyAll.DropDownItems.Add(string.Format("{0} - {1}", (pinID < 8 ? ValvivelMultiLanguage.Translate("Connector 1") : ValvivelMultiLanguage.Translate("Connector 2")), _profile.Pins.First(j => (j.PinID == pinID))), null, CopyAllActions);
                     // The target's channel id is stored in Tag; CopyAllActions parses it back.
-                    mnuContextCopyAll.DropDownItems[mnuContextCopyAll.DropDownItems.Count - 1].Tag = index;
-                    // The colour lookup by index - 1 assumes _profile.Pins is ordered by PinID,
+                    mnuContextCopyAll.DropDownItems[mnuContextCopyAll.DropDownItems.Count - 1].Tag = pinID;
+                    // The colour lookup by pinID - 1 assumes _profile.Pins is ordered by PinID,
                     // starting at 1.
-                    mnuContextCopyAll.DropDownItems[mnuContextCopyAll.DropDownItems.Count - 1].BackColor = _profile.Pins[index - 1].Color;
+                    mnuContextCopyAll.DropDownItems[mnuContextCopyAll.DropDownItems.Count - 1].BackColor = _profile.Pins[pinID - 1].Color;
                     mnuContextCopyAll.DropDownItems[mnuContextCopyAll.DropDownItems.Count - 1].ForeColor = mnuContextCopyAll.DropDownItems[mnuContextCopyAll.DropDownItems.Count - 1].BackColor.GetContrastColor();
                 }
-                if (index == 7) mnuContextCopyAll.DropDownItems.Add(new ToolStripSeparator());
+                if (pinID == 7) mnuContextCopyAll.DropDownItems.Add(new ToolStripSeparator());
             }
 
             if (e.Button == MouseButtons.Right) mnuContext.Show(Cursor.Position);
@@ -575,7 +574,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         private void mnuContextDeleteAll_Click(object sender, EventArgs e)
         {
             if (_pin.Triggers.Count == 0) return;
-            if (ValvivelSettings.LoadValue<bool>("OptionsDeleteActionsAsk"))
+            if (ValvivelSettings.LoadValue<bool>(ValvivelSettings.SETTING_OPTIONS_DELETE_ACTIONS_ASK))
             {
                 if (MessageBox.Show(string.Format("{0}{1}{1}{2}", ValvivelMultiLanguage.Translate("You are about to delete all triggers, actions and phases configured for channel '{0}'. Do you want to continue?", _pin), Environment.NewLine, ValvivelMultiLanguage.Translate("You can disable this question in the options window (menu 'Extras' -> 'Options').")), ValvivelMultiLanguage.Translate("Delete all actions?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
             }
