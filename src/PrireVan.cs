@@ -67,7 +67,7 @@ namespace VALVIVEL.PrireVan
 			// auf Sprachänderung -> Übersetzung der aktuellen culture übernehmen
 			ValvivelMultiLanguage.LanguageChanged += (sender, e) => Thread.CurrentThread.CurrentUICulture = e.Language.Culture;
 			// zuletzt verwendete Sprache laden oder aus der Language.txt die Sprache ermitteln, Standard ist english (en-US)
-			ValvivelMultiLanguage.SwitchLanguage(ValvivelSettings.LoadValue("LastLanguage", GetDefaultLanguage()));
+			ValvivelMultiLanguage.SwitchLanguage(ValvivelSettings.LoadValue(ValvivelSettings.SETTING_LAST_LANGUAGE, GetDefaultLanguage()));
 			// Created only after the language switch so its resources load in the chosen culture.
 			mainForm = new Gui.Forms.ValvivelMainForm();
 			mainForm.Init(Logic.ValvivelLogic.DefaultInstance, HandleCommandLineArgs(args));
@@ -93,7 +93,7 @@ namespace VALVIVEL.PrireVan
 		/// <returns>Die zu verwendende Standardsprache.</returns>
 		private static string GetDefaultLanguage()
 		{
-			string defaultLanguage = "en-US";
+			string defaultLanguage = ValvivelMultiLanguage.DEFAULT_LANGUAGE;
 			string fileName = Path.Combine(Application.StartupPath, "Language.txt");
 			string rawLanguageString = string.Empty;
 			// prüfen ob File vorhanden

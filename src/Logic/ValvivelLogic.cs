@@ -60,7 +60,7 @@ namespace VALVIVEL.PrireVan.Logic {
 
       // The literal "default" in the setting means the Templates folder beside the executable; any
       // other value is used as a path.
-      if (Settings.Default.ActionTemplateDirectory == "default")
+      if (Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE)
         path = Path.Combine(Application.StartupPath, "Templates");
       else
         path = Settings.Default.ActionTemplateDirectory;

@@ -331,11 +331,11 @@ namespace System
 			if (list1.Count != list2.Count)
 				return false;
 			// Typen müssen gleich sein
-			Type inGenericArgument1 = list1.GetType().GetElementType() ?? list1.GetType().GetGenericArguments().FirstOrDefault();
-			Type inGenericArgument2 = list2.GetType().GetElementType() ?? list2.GetType().GetGenericArguments().FirstOrDefault();
+			Type itemType1 = list1.GetType().GetElementType() ?? list1.GetType().GetGenericArguments().FirstOrDefault();
+			Type itemType2 = list2.GetType().GetElementType() ?? list2.GetType().GetGenericArguments().FirstOrDefault();
 			// A List<object> and a List<string> with the same items are still unequal because the
 			// generic arguments differ.
-			if (inGenericArgument1 != inGenericArgument2)
+			if (itemType1 != itemType2)
 				return false;
 			// Reihenfolge prüfen
 			if (checkOrder)
