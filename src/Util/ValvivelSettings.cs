@@ -252,10 +252,10 @@ namespace VALVIVEL.PrireVan.Util
 		/// <returns>Den aktuellen Wert oder bei noch nicht gesetztem Wert den Defaultwert.</returns>
 		public static T LoadValue<T>(string key)
 		{
-			T dValue = default(T);
+			T defaultValue = default(T);
 			if (DefaultValues.ContainsKey(key))
-				dValue = (T)DefaultValues[key];
-			return LoadValue<T>(key, dValue);
+				defaultValue = (T)DefaultValues[key];
+			return LoadValue<T>(key, defaultValue);
 		}
 
 		/// <summary>

@@ -72,9 +72,7 @@ namespace VALVIVEL.PrireVan.Util
                 usage += _FLASH_USAGE_SHUTDOWN_FADE;
 
             // Add 1% overhead
-            var res = (int)(usage * 1.01);
-
-            return res;
+            return (int)(usage * 1.01);
         }
 
         public static int CalculateRamUsage(ValvivelProfile profile)
@@ -192,7 +190,7 @@ namespace VALVIVEL.PrireVan.Util
             FileStream dirStream;
             var randomFileName = Path.GetRandomFileName();
 
-            // Get corrent directory name
+            // Get correct directory name
             directory = CheckDirectoryName(directory);
 
             // Create random filename for testing without collision
@@ -323,10 +321,9 @@ namespace VALVIVEL.PrireVan.Util
 
         public static Color GetContrastColor(this Color color)
         {
-            double a = 0.0d;
-            a = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
+            double darkness = 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
 
-            return a < 0.5 ? Color.Black : Color.White; // bright colors - black font
+            return darkness < 0.5 ? Color.Black : Color.White; // bright colors - black font
         }
 
         public static Dictionary<int, Version> PROFILE_VERSIONS = new Dictionary<int, Version>()

@@ -4,7 +4,7 @@ using System.Linq;
 namespace VALVIVEL.PrireVan.Util.ErrorHandling
 {
     /// <summary>
-    /// Malts a stacktrace line to a "call"-object, that provides better access to the properties of the call.
+    /// Maps a stacktrace line to a "call"-object, that provides better access to the properties of the call.
     /// </summary>
     public class ValvivelCall
     {
@@ -61,7 +61,7 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
         /// <returns>This Call as String.</returns>
         public override string ToString()
         {
-            return String.Format("{0}", MethodSignature);
+            return MethodSignature;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
             var pcInfo = new ComputerInfo();
             // The first three characters of SystemRoot give the drive root, e.g. "C:\" from
             // "C:\Windows"; the same drive is reported further down.
-            var driveInfoProgram = new DriveInfo(Environment.GetEnvironmentVariable("SystemRoot").Substring(0, 3));
+            var systemDrive = new DriveInfo(Environment.GetEnvironmentVariable("SystemRoot").Substring(0, 3));
             // Labels are padded to 24 characters so that every value in the report starts in the
             // same column.
             var spacePlaceholdersLength = 24;
@@ -149,9 +149,9 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
             sb.AppendLine("RAM available:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:n0}", pcInfo.AvailablePhysicalMemory));
             sb.AppendLine("RAM process:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:n0}", Environment.WorkingSet));
             sb.AppendLine("System drive:".PadRight(spacePlaceholdersLength, ' ') + Environment.GetEnvironmentVariable("SystemRoot").Substring(0, 3));
-            sb.AppendLine("System drive FS:".PadRight(spacePlaceholdersLength, ' ') + driveInfoProgram.DriveFormat);
-            sb.AppendLine("System drive total:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:n0}", driveInfoProgram.TotalSize));
-            sb.AppendLine("System drive available:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:n0}", driveInfoProgram.AvailableFreeSpace));
+            sb.AppendLine("System drive FS:".PadRight(spacePlaceholdersLength, ' ') + systemDrive.DriveFormat);
+            sb.AppendLine("System drive total:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:n0}", systemDrive.TotalSize));
+            sb.AppendLine("System drive available:".PadRight(spacePlaceholdersLength, ' ') + String.Format("{0:n0}", systemDrive.AvailableFreeSpace));
             sb.AppendLine();
 
             // operating system / net
@@ -195,15 +195,15 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
 
             // Only the Framework folder is scanned; the Framework64 folder is not included.
             var dotNetFolderPath = System.IO.Path.Combine(Environment.GetEnvironmentVariable("SystemRoot"), "Microsoft.NET\\Framework\\");
-            foreach (var dirvers in Directory.GetDirectories(dotNetFolderPath))
+            foreach (var versionDirectory in Directory.GetDirectories(dotNetFolderPath))
             {
                 // Only version folders that contain subfolders are listed, which skips empty or
                 // leftover version folders.
-                if (Directory.GetDirectories(dirvers).Length > 0)
+                if (Directory.GetDirectories(versionDirectory).Length > 0)
                 {
                     // Strips every "v" in the folder name, e.g. "v4.0.30319" becomes "4.0.30319";
                     // results are joined with " / ".
-                    version = dirvers.Substring(dirvers.LastIndexOf("\\") + 1).Replace("v", String.Empty);
+                    version = versionDirectory.Substring(versionDirectory.LastIndexOf("\\") + 1).Replace("v", String.Empty);
                     versions += String.IsNullOrEmpty(versions) ? version : String.Format(" / {0}", version);
                 }
             }
@@ -218,7 +218,7 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
         private static string GetCallStack(Exception ex)
         {
             var stackTrace = new StringBuilder();
-            ValvivelCall nextCall = null;
+            ValvivelCall call = null;
             String[] stackLines;
             Exception nextException = ex;
             List<Exception> exceptions = new List<Exception>();
@@ -243,16 +243,16 @@ namespace VALVIVEL.PrireVan.Util.ErrorHandling
                     // and Mono's "(wrapper ...)" lines, are not method calls and would not parse as such.
                     if (!stackLines[i].Contains("Exception rethrown at") && !stackLines[i].Contains("End of stack trace from previous location") && !stackLines[i].Contains("Server stack trace") && !stackLines[i].Contains("(wrapper"))
                     {
-                        nextCall = new ValvivelCall(stackLines[i]);
-                        if (!nextCall.IsDotNetCall)
+                        call = new ValvivelCall(stackLines[i]);
+                        if (!call.IsDotNetCall)
                         {
                             // The number is the line's position in its own exception's trace, so
                             // numbering restarts per exception and has gaps where framework calls
                             // were filtered out.
-                            stackTrace.AppendLine(String.Format("({0:00}) {1}.{2}", i + 1, nextCall.ReflectedType, nextCall.MethodName));
-                            stackTrace.AppendLine(String.Format("     - {0}", nextCall.MethodSignature));
-                            if (!String.IsNullOrEmpty(nextCall.SourceFile))
-                                stackTrace.AppendLine(String.Format("     - {0}:{1}", Path.GetFileName(nextCall.SourceFile), nextCall.SourceLineNumber));
+                            stackTrace.AppendLine(String.Format("({0:00}) {1}.{2}", i + 1, call.ReflectedType, call.MethodName));
+                            stackTrace.AppendLine(String.Format("     - {0}", call.MethodSignature));
+                            if (!String.IsNullOrEmpty(call.SourceFile))
+                                stackTrace.AppendLine(String.Format("     - {0}:{1}", Path.GetFileName(call.SourceFile), call.SourceLineNumber));
                         }
                     }
                 }

@@ -150,11 +150,11 @@ namespace VALVIVEL.PrireVan.Util.ToolTips
             if (_shownInfo == null)
                 return;
 
-            Size header = TextRenderer.MeasureText(_shownInfo.Header ?? string.Empty, _headerFont);
-            Size text = TextRenderer.MeasureText(_shownInfo.Text, SystemFonts.DefaultFont, new Size(_MAX_TEXT_WIDTH, 0), TextFormatFlags.WordBreak);
+            Size headerSize = TextRenderer.MeasureText(_shownInfo.Header ?? string.Empty, _headerFont);
+            Size textSize = TextRenderer.MeasureText(_shownInfo.Text, SystemFonts.DefaultFont, new Size(_MAX_TEXT_WIDTH, 0), TextFormatFlags.WordBreak);
             e.ToolTipSize = new Size(
-                _PADDING * 3 + _ICON_SIZE + Math.Max(header.Width, text.Width),
-                _PADDING * 3 + Math.Max(_ICON_SIZE, header.Height) + text.Height);
+                _PADDING * 3 + _ICON_SIZE + Math.Max(headerSize.Width, textSize.Width),
+                _PADDING * 3 + Math.Max(_ICON_SIZE, headerSize.Height) + textSize.Height);
         }
 
         private static void ToolTip_Draw(object sender, DrawToolTipEventArgs e)
@@ -176,10 +176,10 @@ namespace VALVIVEL.PrireVan.Util.ToolTips
             else
                 e.Graphics.DrawIcon(SystemIcons.Information, iconBounds);
 
-            Size header = TextRenderer.MeasureText(info.Header ?? string.Empty, _headerFont);
+            Size headerSize = TextRenderer.MeasureText(info.Header ?? string.Empty, _headerFont);
             TextRenderer.DrawText(e.Graphics, info.Header, _headerFont, new Point(textLeft, e.Bounds.Top + _PADDING), SystemColors.InfoText);
             TextRenderer.DrawText(e.Graphics, info.Text, SystemFonts.DefaultFont,
-                new Rectangle(textLeft, e.Bounds.Top + _PADDING * 2 + Math.Max(_ICON_SIZE, header.Height), e.Bounds.Width - textLeft - _PADDING, e.Bounds.Height),
+                new Rectangle(textLeft, e.Bounds.Top + _PADDING * 2 + Math.Max(_ICON_SIZE, headerSize.Height), e.Bounds.Width - textLeft - _PADDING, e.Bounds.Height),
                 SystemColors.InfoText, TextFormatFlags.WordBreak);
         }
     }
