@@ -18,19 +18,19 @@ namespace VALVIVEL.PrireVan.Tests
     /// </summary>
     public class EditorDialogTests
     {
-        private static T F<T>(object o, string name)
+        private static T Field<T>(object owner, string name)
         {
-            for (var type = o.GetType(); type != null; type = type.BaseType)
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
             {
                 var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null) return (T)field.GetValue(o);
+                if (field != null) return (T)field.GetValue(owner);
             }
             throw new ArgumentException(name);
         }
 
-        private static void Click(object o, string name)
+        private static void Click(object owner, string name)
         {
-            var item = F<object>(o, name);
+            var item = Field<object>(owner, name);
             if (item is ToolStripItem) ((ToolStripItem)item).PerformClick(); else ((Button)item).PerformClick();
         }
 
@@ -92,7 +92,7 @@ namespace VALVIVEL.PrireVan.Tests
                 panel.ShowTask(task);
                 Action<Form, uint, string> setDuration = (f, ms, button) =>
                 {
-                    var time = F<ValvivelMultiTimeEditor>(F<object>(f, "edtPhase"), "timDuration");
+                    var time = Field<ValvivelMultiTimeEditor>(Field<object>(f, "edtPhase"), "timDuration");
                     time.TimeOption = ValvivelTimeOption.FixedTime;
                     time.FixedValueMs = ms;
                     Click(f, button);
@@ -127,13 +127,13 @@ namespace VALVIVEL.PrireVan.Tests
 
                 Run(panel, "btnAddTrigger", In("ValvivelActionEditorForm", f =>
                 {
-                    F<TextBox>(F<object>(f, "edtTask"), "txtLabel").Text = "Own task";
-                    var types = F<ComboBox>(F<object>(f, "edtTrigger"), "cboTriggerType");
+                    Field<TextBox>(Field<object>(f, "edtTask"), "txtLabel").Text = "Own task";
+                    var types = Field<ComboBox>(Field<object>(f, "edtTrigger"), "cboTriggerType");
                     types.SelectedIndex = types.Items.Count - 1;
                     Click(f, "btnOK");
                 }));
                 Run(panel, "btnEditTrigger",
-                    In("ValvivelActionEditorForm", f => { F<TextBox>(F<object>(f, "edtTask"), "txtLabel").Text = " "; Click(f, "btnOK"); }),
+                    In("ValvivelActionEditorForm", f => { Field<TextBox>(Field<object>(f, "edtTask"), "txtLabel").Text = " "; Click(f, "btnOK"); }),
                     In("MessageBoxForm", f => f.Close()),
                     In("ValvivelActionEditorForm", f => Click(f, "btnCancel")));
             }
@@ -160,9 +160,9 @@ namespace VALVIVEL.PrireVan.Tests
                 editor.Init(profile, profile.Pins[0], false);
 
                 editor.ShowTrigger(new ValvivelTrigger(groupTrigger.Trigger));
-                Assert.True(F<Label>(editor, "lblGroupTrigger").Visible);
+                Assert.True(Field<Label>(editor, "lblGroupTrigger").Visible);
                 editor.ShowTrigger(new ValvivelTrigger());
-                Assert.False(F<Label>(editor, "lblGroupTrigger").Visible);
+                Assert.False(Field<Label>(editor, "lblGroupTrigger").Visible);
             }
         }
 
@@ -185,8 +185,8 @@ namespace VALVIVEL.PrireVan.Tests
 
                     Run(panel, "btnAddTrigger", In("ValvivelActionEditorForm", f =>
                     {
-                        F<TextBox>(F<object>(f, "edtTask"), "txtLabel").Text = "Blink/Fade";
-                        var delay = F<ValvivelMultiTimeEditor>(F<object>(f, "edtTrigger"), "timDelay");
+                        Field<TextBox>(Field<object>(f, "edtTask"), "txtLabel").Text = "Blink/Fade";
+                        var delay = Field<ValvivelMultiTimeEditor>(Field<object>(f, "edtTrigger"), "timDelay");
                         delay.TimeOption = ValvivelTimeOption.FixedTime;
                         delay.FixedValueMs = 250;
                         Click(f, "btnSaveTemplate");
@@ -227,11 +227,11 @@ namespace VALVIVEL.PrireVan.Tests
                 panel.ShowProfile(profile);
                 Action<Form, int[], bool, string> edit = (f, pins, bounce, button) =>
                 {
-                    var runningLight = F<object>(f, "edtRunningLight");
-                    F<ComboBox>(f, "cboType").SelectedValue = ValvivelGroupActionType.RunningLight;
-                    F<ValvivelPinSelector>(runningLight, "selPins").SelectedPinIDs = pins.ToList();
-                    F<ValvivelTimeEditor>(runningLight, "timLoopDuration").ValueMs = 1200;
-                    F<CheckBox>(runningLight, "chkBounce").Checked = bounce;
+                    var runningLight = Field<object>(f, "edtRunningLight");
+                    Field<ComboBox>(f, "cboType").SelectedValue = ValvivelGroupActionType.RunningLight;
+                    Field<ValvivelPinSelector>(runningLight, "selPins").SelectedPinIDs = pins.ToList();
+                    Field<ValvivelTimeEditor>(runningLight, "timLoopDuration").ValueMs = 1200;
+                    Field<CheckBox>(runningLight, "chkBounce").Checked = bounce;
                     Click(f, button);
                 };
 

@@ -42,7 +42,6 @@ namespace VALVIVEL.PrireVan.Tests
                 Assert.Equal("No minimum action duration defined.", bars[0].Items[0].Text);
             }
         }
-    
 
         static TextBox Box(Control editor, string name)
         {
