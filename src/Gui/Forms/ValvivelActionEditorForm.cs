@@ -19,8 +19,6 @@ namespace VALVIVEL.PrireVan.Gui.Forms
     {
         #region Fields
 
-        private ValvivelProfile _profile = null;
-        private ValvivelPin _pin = null;
         private ValvivelTrigger _trigger = null;
 
         #endregion
@@ -52,8 +50,6 @@ namespace VALVIVEL.PrireVan.Gui.Forms
 
         public void Init(ValvivelProfile profile, ValvivelPin pin)
         {
-            _profile = profile;
-            _pin = pin;
             edtTrigger.Init(profile, pin, false);
             edtTask.Init();
             ShowTemplates();
@@ -64,7 +60,6 @@ namespace VALVIVEL.PrireVan.Gui.Forms
         /// </summary>
         public ValvivelTrigger ShowTrigger(ValvivelPin pin, ValvivelTrigger trigger)
         {
-            _pin = pin;
             _trigger = new ValvivelTrigger(trigger);
             Text = string.Format("{0} - {1}", Text, pin);
             // Choosing a group trigger in the trigger editor copies that group trigger's values

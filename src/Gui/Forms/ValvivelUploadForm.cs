@@ -13,8 +13,8 @@ using System.IO.Ports;
 namespace VALVIVEL.PrireVan.Gui.Forms
 {
     /// <summary>
-    /// Dialog that converts an ValvivelProfile, transfers it over a serial port and verifies it, driven
-    /// by events from an ValvivelBuildThread.
+    /// Dialog that converts a ValvivelProfile, transfers it over a serial port and verifies it, driven
+    /// by events from a ValvivelBuildThread.
     /// </summary>
     public class ValvivelUploadForm : Form
     {
@@ -71,7 +71,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
         {
             String[] comPorts = SerialPort.GetPortNames();
             Int32 selectIndex = 0;
-            String comPort = ValvivelSettings.LoadValue<String>("UploadFormComPort", String.Empty);
+            String comPort = ValvivelSettings.LoadValue(ValvivelSettings.SETTING_UPLOAD_FORM_COM_PORT, String.Empty);
             // Any refresh returns the start button to Upload mode, so it no longer closes the
             // form.
             _success = false;
@@ -180,7 +180,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
                 _uploadThread.StartUpload(_profile, cboComPorts.Text, !_compiled);
                 // Saved only when an upload is started, so the next RefreshComPortsComboBox
                 // preselects this port.
-                ValvivelSettings.SaveValue("UploadFormComPort", cboComPorts.SelectedItem.ToString());
+                ValvivelSettings.SaveValue(ValvivelSettings.SETTING_UPLOAD_FORM_COM_PORT, cboComPorts.SelectedItem.ToString());
             }
         }
 
