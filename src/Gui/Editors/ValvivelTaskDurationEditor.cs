@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using VALVIVEL.PrireVan.Logic;
 using VALVIVEL.PrireVan.Util.MultiLanguage;
-using VALVIVEL.PrireVan.Gui.Editors;
 
 namespace VALVIVEL.PrireVan.Gui.Editors
 {
@@ -222,16 +221,16 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             uint maxSettingMaxMs = 0;
             uint maxLoopsMinMs = 0;
             uint maxLoopsMaxMs = 0;
-            uint usedMinMs = 0;
-            uint usedMaxMs = 0;
+            uint minSettingMinMs = 0;
+            uint minSettingMaxMs = 0;
 
             // The duration of a single run, built from its fixed parts plus the lower or upper
             // random bound. The first run is kept separate from the other runs because its sums
             // can differ.
-            uint firstRunMinMs = (uint)(_task.FirstRunFixedDurationSum + _task.FirstRunRandomDurationMinSum);
-            uint firstRunMaxMs = (uint)(_task.FirstRunFixedDurationSum + _task.FirstRunRandomDurationMaxSum);
-            uint otherRunsMinMs = (uint)(_task.OtherRunsFixedDurationSum + _task.OtherRunsRandomDurationMinSum);
-            uint otherRunsMaxMs = (uint)(_task.OtherRunsFixedDurationSum + _task.OtherRunsRandomDurationMaxSum);
+            uint firstRunMinMs = _task.FirstRunFixedDurationSum + _task.FirstRunRandomDurationMinSum;
+            uint firstRunMaxMs = _task.FirstRunFixedDurationSum + _task.FirstRunRandomDurationMaxSum;
+            uint otherRunsMinMs = _task.OtherRunsFixedDurationSum + _task.OtherRunsRandomDurationMinSum;
+            uint otherRunsMaxMs = _task.OtherRunsFixedDurationSum + _task.OtherRunsRandomDurationMaxSum;
 
             // Input that fails its editor's check adds 0 to the result instead of a partial value.
             if (_task.MinDurationTimeOption == ValvivelTimeOption.FixedTime && timMinDuration.CheckValues())
@@ -261,56 +260,56 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                 // A task with N loops runs the first run once and the other runs N - 1 times.
                 // Example: first run 1,000-1,500ms, other runs 800-1,200ms, 3 loops gives 1,000 +
                 // 800 * 2 = 2,600ms up to 1,500 + 1,200 * 2 = 3,900ms.
-                minLoopsMinMs = (uint)firstRunMinMs + (uint)otherRunsMinMs * (uint)(_task.MinLoopsFixed - 1);
-                minLoopsMaxMs = (uint)firstRunMaxMs + (uint)otherRunsMaxMs * (uint)(_task.MinLoopsFixed - 1);
+                minLoopsMinMs = firstRunMinMs + otherRunsMinMs * (uint)(_task.MinLoopsFixed - 1);
+                minLoopsMaxMs = firstRunMaxMs + otherRunsMaxMs * (uint)(_task.MinLoopsFixed - 1);
             }
             else if (_task.MinLoopsNumberOption == ValvivelNumberOption.RandomNumber && numMinLoops.CheckValues())
             {
                 // For a random count, the lower bound uses the smallest loop count and the upper
                 // bound uses the largest.
-                minLoopsMinMs = (uint)firstRunMinMs + (uint)otherRunsMinMs * (uint)(_task.MinLoopsRandom1 - 1);
-                minLoopsMaxMs = (uint)firstRunMaxMs + (uint)otherRunsMaxMs * (uint)(_task.MinLoopsRandom2 - 1);
+                minLoopsMinMs = firstRunMinMs + otherRunsMinMs * (uint)(_task.MinLoopsRandom1 - 1);
+                minLoopsMaxMs = firstRunMaxMs + otherRunsMaxMs * (uint)(_task.MinLoopsRandom2 - 1);
             }
 
             if (_task.MaxLoopsNumberOption == ValvivelNumberOption.FixedNumber && numMaxLoops.CheckValues())
             {
-                maxLoopsMinMs = (uint)firstRunMinMs + (uint)otherRunsMinMs * (uint)(_task.MaxLoopsFixed - 1);
-                maxLoopsMaxMs = (uint)firstRunMaxMs + (uint)otherRunsMaxMs * (uint)(_task.MaxLoopsFixed - 1);
+                maxLoopsMinMs = firstRunMinMs + otherRunsMinMs * (uint)(_task.MaxLoopsFixed - 1);
+                maxLoopsMaxMs = firstRunMaxMs + otherRunsMaxMs * (uint)(_task.MaxLoopsFixed - 1);
             }
             else if (_task.MaxLoopsNumberOption == ValvivelNumberOption.RandomNumber && numMaxLoops.CheckValues())
             {
-                maxLoopsMinMs = (uint)firstRunMinMs + (uint)otherRunsMinMs * (uint)(_task.MaxLoopsRandom1 - 1);
-                maxLoopsMaxMs = (uint)firstRunMaxMs + (uint)otherRunsMaxMs * (uint)(_task.MaxLoopsRandom2 - 1);
+                maxLoopsMinMs = firstRunMinMs + otherRunsMinMs * (uint)(_task.MaxLoopsRandom1 - 1);
+                maxLoopsMaxMs = firstRunMaxMs + otherRunsMaxMs * (uint)(_task.MaxLoopsRandom2 - 1);
             }
 
-            // If neither a time nor a loop count is set, both used values stay 0.
+            // If neither a time nor a loop count is set, both minimum values stay 0.
             if (_task.MinDurationTimeOption == ValvivelTimeOption.NoTime && _task.MinLoopsNumberOption != ValvivelNumberOption.NoNumber)
             {
-                usedMinMs = minLoopsMinMs;
-                usedMaxMs = minLoopsMaxMs;
+                minSettingMinMs = minLoopsMinMs;
+                minSettingMaxMs = minLoopsMaxMs;
             }
             else if (_task.MinDurationTimeOption != ValvivelTimeOption.NoTime && _task.MinLoopsNumberOption == ValvivelNumberOption.NoNumber)
             {
-                usedMinMs = minDurationMinMs;
-                usedMaxMs = minDurationMaxMs;
+                minSettingMinMs = minDurationMinMs;
+                minSettingMaxMs = minDurationMaxMs;
             }
             else if (_task.MinDurationTimeOption != ValvivelTimeOption.NoTime && _task.MinLoopsNumberOption != ValvivelNumberOption.NoNumber)
             {
                 // When both a time and a loop count are set, the minimum is only reached once both
                 // are met, so each bound takes the larger value. Example: at least 2,000ms and
                 // loops giving 2,600-3,900ms shows 2,600-3,900ms.
-                usedMinMs = (minLoopsMinMs >= minDurationMinMs ? minLoopsMinMs : minDurationMinMs);
-                usedMaxMs = (minLoopsMaxMs >= minDurationMaxMs ? minLoopsMaxMs : minDurationMaxMs);
+                minSettingMinMs = (minLoopsMinMs >= minDurationMinMs ? minLoopsMinMs : minDurationMinMs);
+                minSettingMaxMs = (minLoopsMaxMs >= minDurationMaxMs ? minLoopsMaxMs : minDurationMaxMs);
             }
 
             // A zero in either bound counts as undefined. This covers the case where neither
             // option is set, invalid input, and a range whose lower bound is 0ms.
-            if (usedMinMs == 0 || usedMaxMs == 0)
+            if (minSettingMinMs == 0 || minSettingMaxMs == 0)
                 lblMinimumDuration.Text = ValvivelMultiLanguage.Translate("No minimum action duration defined.");
-            else if (usedMinMs == usedMaxMs)
-                lblMinimumDuration.Text = ValvivelMultiLanguage.Translate("Minimum action duration: {0:n0}ms", usedMinMs);
+            else if (minSettingMinMs == minSettingMaxMs)
+                lblMinimumDuration.Text = ValvivelMultiLanguage.Translate("Minimum action duration: {0:n0}ms", minSettingMinMs);
             else
-                lblMinimumDuration.Text = ValvivelMultiLanguage.Translate("Minimum action duration: {0:n0} - {1:n0}ms", usedMinMs, usedMaxMs);
+                lblMinimumDuration.Text = ValvivelMultiLanguage.Translate("Minimum action duration: {0:n0} - {1:n0}ms", minSettingMinMs, minSettingMaxMs);
 
             if (_task.MaxDurationTimeOption == ValvivelTimeOption.NoTime && _task.MaxLoopsNumberOption != ValvivelNumberOption.NoNumber)
             {
@@ -336,11 +335,11 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             if (_task.MaxDurationTimeOption != ValvivelTimeOption.NoTime ||
                     _task.MaxLoopsNumberOption != ValvivelNumberOption.NoNumber)
             {
-                if (maxSettingMinMs < usedMaxMs)
-                    maxSettingMinMs = usedMaxMs;
+                if (maxSettingMinMs < minSettingMaxMs)
+                    maxSettingMinMs = minSettingMaxMs;
 
-                if (maxSettingMaxMs < usedMaxMs)
-                    maxSettingMaxMs = usedMaxMs;
+                if (maxSettingMaxMs < minSettingMaxMs)
+                    maxSettingMaxMs = minSettingMaxMs;
             }
 
             // Same rule as for the minimum: a zero bound shows as "no maximum".
