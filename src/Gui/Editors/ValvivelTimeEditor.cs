@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using VALVIVEL.PrireVan.Util;
 
-using System.Diagnostics.CodeAnalysis;  // For correct Profilier reports
+using System.Diagnostics.CodeAnalysis;  // For correct Profiler reports
 
 namespace VALVIVEL.PrireVan.Gui.Editors
 {
@@ -23,7 +23,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
         #region [Variables]
 
         /// <summary>
-        /// Set while CheckMaximumTimeValue rewrites the text or unit, so the change handlers this
+        /// Set while ClampValue rewrites the text or unit, so the change handlers this
         /// triggers neither re-enter the clamp nor raise ValueChanged.
         /// </summary>
         bool _eventsLocked = false;
@@ -58,7 +58,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
         /// Clamps the value into the limits. Writing through ValueMs can switch the unit as well as
         /// the number.
         /// </summary>
-        private void CheckMaximumTimeValue()
+        private void ClampValue()
         {
             this._eventsLocked = true;
 
@@ -103,7 +103,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             if (this._eventsLocked)
                 return;
 
-            this.CheckMaximumTimeValue();
+            this.ClampValue();
 
             this.ValueChanged.Raise(this);  // Raised here since raised twice otherwise since cbo_changed triggers txt_value_changed
         }
@@ -113,7 +113,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             if (this._eventsLocked)
                 return;
 
-            this.CheckMaximumTimeValue();
+            this.ClampValue();
 
             this.ValueChanged.Raise(this);
         }
@@ -158,9 +158,9 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                 // remainder, so 330,000 ms shows as 5 m and reads back as 300,000. Unit and number
                 // are set with the events locked, so the clamp runs once, on the new number under
                 // its new unit, when either of them changed.
-                string text = this.txtValue.Text;
-                object unit = this.cboUnit.SelectedItem;
-                bool eventsLocked = this._eventsLocked;
+                string oldText = this.txtValue.Text;
+                object oldUnit = this.cboUnit.SelectedItem;
+                bool wasLocked = this._eventsLocked;
                 this._eventsLocked = true;
                 if (value >= 4 * 60 * 60 * 1000)    // 4 h
                 {
@@ -182,8 +182,8 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     this.cboUnit.SelectedItem = this.cboUnit.Items[0];
                     this.txtValue.Text = value.ToString();
                 }
-                this._eventsLocked = eventsLocked;
-                if (this.txtValue.Text != text || this.cboUnit.SelectedItem != unit)
+                this._eventsLocked = wasLocked;
+                if (this.txtValue.Text != oldText || this.cboUnit.SelectedItem != oldUnit)
                     this.txtValue_TextChanged(this, EventArgs.Empty);
             }
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using VALVIVEL.PrireVan.Util;
 
-using System.Diagnostics.CodeAnalysis;  // For correct Profilier reports
+using System.Diagnostics.CodeAnalysis;  // For correct Profiler reports
 
 namespace VALVIVEL.PrireVan.Gui.Editors
 {
