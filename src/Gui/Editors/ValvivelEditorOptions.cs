@@ -1,9 +1,3 @@
-using VALVIVEL.PrireVan.Logic;
-using System.Windows.Forms;
-using VALVIVEL.PrireVan.Util.MultiLanguage;
-using VALVIVEL.PrireVan.Util.ToolTips;
-using VALVIVEL.PrireVan.Util;
-
 namespace VALVIVEL.PrireVan.Gui.Editors
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 
 namespace VALVIVEL.PrireVan.Gui.Editors
 {

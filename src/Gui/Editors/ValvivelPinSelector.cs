@@ -105,7 +105,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     // Boxes sit 49 px apart from x=100, so the third box (index 2) is at 100 +
                     // 2*49 = 198. Connector 1 uses y=20 and connector 2 uses y=43.
                     _checkBoxes1[_checkBoxes1.Count - 1].Location = new Point(100 + ((_checkBoxes1.Count - 1) % 7) * 49, 20);
-                    _checkBoxes1[_checkBoxes1.Count - 1].CheckedChanged += new EventHandler(ValvivelPinSelector_CheckedChanged);
+                    _checkBoxes1[_checkBoxes1.Count - 1].CheckedChanged += new EventHandler(chkPin_CheckedChanged);
                     this.Controls.Add(_checkBoxes1[_checkBoxes1.Count - 1]);
                 }
                 else
@@ -120,7 +120,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     _checkBoxes2[_checkBoxes2.Count - 1].Width = 41;
                     _checkBoxes2[_checkBoxes2.Count - 1].Height = 17;
                     _checkBoxes2[_checkBoxes2.Count - 1].Location = new Point(100 + ((_checkBoxes2.Count - 1) % 7) * 49, 43);
-                    _checkBoxes2[_checkBoxes2.Count - 1].CheckedChanged += new EventHandler(ValvivelPinSelector_CheckedChanged);
+                    _checkBoxes2[_checkBoxes2.Count - 1].CheckedChanged += new EventHandler(chkPin_CheckedChanged);
                     this.Controls.Add(_checkBoxes2[_checkBoxes2.Count - 1]);
                 }
             }
@@ -200,7 +200,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
             SelectItem(newIndex);
         }
 
-        private void ValvivelPinSelector_CheckedChanged(object sender, EventArgs e)
+        private void chkPin_CheckedChanged(object sender, EventArgs e)
         {
             CheckBox chk = null;
             int pinID = 0;
@@ -253,7 +253,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                 // The order of value becomes the activation order. A duplicate ID gives a
                 // duplicate entry, and an ID missing from the profile makes First throw.
                 // UpdatePinList below fixes Position.
-                foreach (int i in value) _pins.Add(new ValvivelPinSelection { Pin = _profile.Pins.First(j => j.PinID == i), Position = i });
+                foreach (int pinID in value) _pins.Add(new ValvivelPinSelection { Pin = _profile.Pins.First(pin => pin.PinID == pinID), Position = pinID });
                 foreach (CheckBox checkBox in _checkBoxes1) checkBox.Checked = _pins.Any(i => i.Pin.PinID == int.Parse(checkBox.Tag.ToString()));
                 foreach (CheckBox checkBox in _checkBoxes2) checkBox.Checked = _pins.Any(i => i.Pin.PinID == int.Parse(checkBox.Tag.ToString()));
                 UpdatePinList();

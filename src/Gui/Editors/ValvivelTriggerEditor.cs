@@ -168,7 +168,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                     cboRandomStartPhase.SelectedValue = _START_PHASE_OFF;
             }
 
-            timDelay.Init(_trigger.DelayTimeOption, _trigger.DelayFixedMs, _trigger.DelayRandomMs1, trigger.DelayRandomMs2);
+            timDelay.Init(_trigger.DelayTimeOption, _trigger.DelayFixedMs, _trigger.DelayRandomMs1, _trigger.DelayRandomMs2);
             numInputValue.Value = _trigger.InputValuePercent;
             chkResetDuration.Checked = (_trigger.Options & ValvivelTriggerOptions.ResetDuration) == ValvivelTriggerOptions.ResetDuration;
             
