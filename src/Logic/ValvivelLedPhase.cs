@@ -174,7 +174,7 @@ namespace VALVIVEL.PrireVan.Logic {
     public uint DurationRandomMs2 { get; set; }
     #endregion
 
-    #region Fade brightness
+    #region Brightness
     public Gui.Editors.ValvivelPercentOption BrightnessPercentOption1 { get; set; }
 
     public int BrightnessPercentFixed1 { get; set; }
