@@ -59,11 +59,11 @@ namespace VALVIVEL.PrireVan.Logic {
       Templates = new List<ValvivelTrigger>();
 
       // The literal "default" in the setting means the Templates folder beside the executable; any
-      // other value is used as a path.
+      // other value is a path, and a name means a folder beside the executable as well.
       if (Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE)
         path = Path.Combine(Application.StartupPath, "Templates");
       else
-        path = Settings.Default.ActionTemplateDirectory;
+        path = ValvivelUtil.CheckDirectoryName(Settings.Default.ActionTemplateDirectory);
 
       if (Directory.Exists(path)) {
         // Only top-level *.xml files are read. A file that fails to load is skipped silently, so

@@ -166,13 +166,19 @@ namespace VALVIVEL.PrireVan.Tests
             }
         }
 
-        [Fact]
-        public void ActionSavedAsTemplateIsAppliedToAnotherActionThatKeepsItsOwnID()
+        /// <summary>
+        /// A folder given by name is the one beside the program that the options check, whatever the current folder.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ActionSavedAsTemplateIsAppliedToAnotherActionThatKeepsItsOwnID(bool folderByName)
         {
-            var directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var name = Guid.NewGuid().ToString("N");
+            var directory = Path.Combine(folderByName ? Application.StartupPath : Path.GetTempPath(), name);
             var profile = NewProfile();
             var pin = profile.Pins[0];
-            SetTemplateDirectory(directory);
+            SetTemplateDirectory(folderByName ? name : directory);
             try
             {
                 using (var host = new Form())

@@ -110,7 +110,7 @@ namespace VALVIVEL.PrireVan.Gui.Forms
 
             // Same folder as ValvivelLogic.RefreshTemplates reads.
             if (Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE) directory = Path.Combine(Application.StartupPath, "Templates");
-            else directory = Settings.Default.ActionTemplateDirectory;
+            else directory = ValvivelUtil.CheckDirectoryName(Settings.Default.ActionTemplateDirectory);
             if (!ValvivelUtil.CheckDirectoryAccess(directory, true, true))
             {
                 MessageBox.Show(ValvivelMultiLanguage.Translate("The template folder '{0}' can't be written. Please choose another folder in the options window (menu 'Extras' -> 'Options').", directory), ValvivelMultiLanguage.Translate("Template not saved!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
