@@ -298,6 +298,19 @@ namespace System
 		}
 
 		/// <summary>
+		/// Richtet die Items einer Toolbar rechtsbündig aus, das erste Item ganz rechts.
+		/// </summary>
+		/// <param name="toolStrip">Die auszurichtende Toolbar.</param>
+		public static void AlignItemsRight(this ToolStrip toolStrip)
+		{
+			// Mono lays out a right-to-left tool strip from the left, under the header label.
+			// Right-aligned items keep the designed order (first item rightmost) under Mono and
+			// .NET alike.
+			toolStrip.RightToLeft = RightToLeft.No;
+			foreach (ToolStripItem item in toolStrip.Items) item.Alignment = ToolStripItemAlignment.Right;
+		}
+
+		/// <summary>
 		/// Vergleicht zwei Liste anhand der Anzahl, der Typen und der im Code definierten Equals-Methoden.
 		/// </summary>
 		/// <param name="list1">Die erste zu überprüfende Liste.</param>

@@ -53,11 +53,7 @@ namespace VALVIVEL.PrireVan.Gui.Editors
                                               btnMoveDown.Image,
                                               ValvivelToolTipIcon.Info);
             barTools.BackColor = Color.Transparent;
-            // Mono lays out a right-to-left tool strip from the left, under the header
-            // label. Right-aligned items keep the designed order (first item rightmost)
-            // under Mono and .NET alike.
-            barTools.RightToLeft = RightToLeft.No;
-            foreach (ToolStripItem item in barTools.Items) item.Alignment = ToolStripItemAlignment.Right;
+            barTools.AlignItemsRight();
             lvwPins.DoubleBuffering(true);
             lvwPins.Columns.Add("Pin", lvwPins.Width - 22);
         }

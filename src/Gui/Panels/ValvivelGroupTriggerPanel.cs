@@ -34,11 +34,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels {
 
       ValvivelMultiLanguage.LanguageChanged += ValvivelMultiLanguage_LanguageChanged;
       this.barTools.BackColor = Color.Transparent;
-      // Mono lays out a right-to-left tool strip from the left, under the header
-      // label. Right-aligned items keep the designed order (first item rightmost)
-      // under Mono and .NET alike.
-      this.barTools.RightToLeft = RightToLeft.No;
-      foreach (ToolStripItem item in this.barTools.Items) item.Alignment = ToolStripItemAlignment.Right;
+      this.barTools.AlignItemsRight();
     }
 
     protected override void Dispose(bool disposing) {

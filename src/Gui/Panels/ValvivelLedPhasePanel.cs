@@ -44,11 +44,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
       ValvivelToolTipManager.RegisterToolTip(btnEditPhase, ValvivelMultiLanguage.Translate("Edit phase"), ValvivelMultiLanguage.Translate("Displays the phase editor where you can modify the selected phase."), btnEditPhase.Image, ValvivelToolTipIcon.Info);
 
       barTools.BackColor = Color.Transparent;
-      // Mono lays out a right-to-left tool strip from the left, under the header
-      // label. Right-aligned items keep the designed order (first item rightmost)
-      // under Mono and .NET alike.
-      barTools.RightToLeft = RightToLeft.No;
-      foreach (ToolStripItem item in barTools.Items) item.Alignment = ToolStripItemAlignment.Right;
+      barTools.AlignItemsRight();
     }
 
     #endregion

@@ -85,11 +85,7 @@ namespace VALVIVEL.PrireVan.Gui.Panels
         {
             InitializeComponent();
             RegisterToolTips();
-            // Mono lays out a right-to-left tool strip from the left, under the header
-            // label. Right-aligned items keep the designed order (first item rightmost)
-            // under Mono and .NET alike.
-            barTools.RightToLeft = RightToLeft.No;
-            foreach (ToolStripItem item in barTools.Items) item.Alignment = ToolStripItemAlignment.Right;
+            barTools.AlignItemsRight();
             ValvivelMultiLanguage.LanguageChanged += ValvivelMultiLanguage_LanguageChanged;
         }
 
