@@ -53,17 +53,10 @@ namespace VALVIVEL.PrireVan.Logic {
     // Summary:
     //   Refreshes templates list after templates folder update
     public void RefreshTemplates() {
-      String path = String.Empty;
+      String path = TemplateDirectory;
       // The list is replaced, not cleared, so code still holding the old list keeps the previous
       // templates.
       Templates = new List<ValvivelTrigger>();
-
-      // The literal "default" in the setting means the Templates folder beside the executable; any
-      // other value is a path, and a name means a folder beside the executable as well.
-      if (Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE)
-        path = Path.Combine(Application.StartupPath, "Templates");
-      else
-        path = ValvivelUtil.CheckDirectoryName(Settings.Default.ActionTemplateDirectory);
 
       if (Directory.Exists(path)) {
         // Only top-level *.xml files are read. A file that fails to load is skipped silently, so
@@ -87,6 +80,18 @@ namespace VALVIVEL.PrireVan.Logic {
     // Summary:
     //   Gets or sets the current profile.
     public ValvivelProfile CurrentProfile { get; set; }
+
+    // Summary:
+    //   Gets the folder the templates are read from and saved to. The literal "default" in the
+    //   setting means the Templates folder beside the executable; any other value is a path, and
+    //   a name means a folder beside the executable as well.
+    public String TemplateDirectory {
+      get {
+        if (Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE)
+          return Path.Combine(Application.StartupPath, "Templates");
+        return ValvivelUtil.CheckDirectoryName(Settings.Default.ActionTemplateDirectory);
+      }
+    }
 
     // Summary:
     //   Gets the list of templates to display in the add action menu

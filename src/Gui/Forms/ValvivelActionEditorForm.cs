@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using VALVIVEL.PrireVan.Logic;
-using VALVIVEL.PrireVan.Properties;
 using VALVIVEL.PrireVan.Util;
 using VALVIVEL.PrireVan.Util.MultiLanguage;
 using VALVIVEL.PrireVan.Util.ToolTips;
@@ -103,14 +102,11 @@ namespace VALVIVEL.PrireVan.Gui.Forms
         private void SaveTemplate()
         {
             ValvivelTrigger template = null;
-            string directory = null;
+            string directory = ValvivelLogic.DefaultInstance.TemplateDirectory;
             string fileName = null;
 
             if (!CheckValues()) return;
 
-            // Same folder as ValvivelLogic.RefreshTemplates reads.
-            if (Settings.Default.ActionTemplateDirectory == ValvivelUtil.SETTINGS_DEFAULT_VALUE) directory = Path.Combine(Application.StartupPath, "Templates");
-            else directory = ValvivelUtil.CheckDirectoryName(Settings.Default.ActionTemplateDirectory);
             if (!ValvivelUtil.CheckDirectoryAccess(directory, true, true))
             {
                 MessageBox.Show(ValvivelMultiLanguage.Translate("The template folder '{0}' can't be written. Please choose another folder in the options window (menu 'Extras' -> 'Options').", directory), ValvivelMultiLanguage.Translate("Template not saved!"), MessageBoxButtons.OK, MessageBoxIcon.Error);
